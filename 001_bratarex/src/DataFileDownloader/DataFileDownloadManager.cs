@@ -1,0 +1,1572 @@
+namespace DataFileDownloader
+{
+    using System;
+    using System.ComponentModel;
+    using System.IO;
+    using System.Linq;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using System.Xml;
+    using bratarex;
+    using bratarex.com.telvanor.www1;
+    using bratarex.Properties;
+    using lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm;
+
+    internal class DataFileDownloadManager
+    {
+        private readonly string workFolder = System.IO.Path.Combine(
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+            "astdownloader");
+
+        private sbstrqUNKL0AY8QZU4 downloadProgress;
+
+        private UPN7JJb4U2cLuPrW7k statusMessage;
+
+        private agliLffEieVyOU41JW completed;
+
+        private WrJXKWlldUbkyssUja accountInformation;
+
+        private string userId;
+
+        private string password;
+
+        private string license;
+
+        private bool titleSearch;
+
+        private HKCjmKGRKw12JP1cC6.WspeltFaVoXft9KuoB downloader;
+
+        private BackgroundWorker accountWorker;
+
+        private string sdCardLocation;
+
+        private DestinationType destination;
+
+        private static LpNEkltg36KlJ7i0OQ.pcOufh4WpT0Wskxd8v mtpDevice;
+
+        private static string dataFolder;
+
+        private BackgroundWorker copyWorker;
+
+        private CopyProgressHandler copyProgress;
+
+        internal delegate void DownloadStartedHandler(long totalFilesSize, int totalFilesNumber);
+
+        private RemainingTimeHandler remainingTime;
+
+        private class_rapi rapi;
+
+        private System.Threading.AutoResetEvent connectionEvent;
+
+        private string deviceLocation;
+
+        private long remainingSeconds;
+
+        private string licenseExtra;
+
+        internal delegate void RemainingTimeHandler(long remainingTime);
+
+        private DownloadStartedHandler downloadStarted;
+
+        internal delegate void CopyProgressHandler(
+            long current,
+            long total,
+            string fileName);
+
+        internal string UserID
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.userId;
+            }
+        }
+
+        internal string Password
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                return this.password;
+            }
+        }
+
+        [SpecialName]
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal string GetDeviceKey()
+        {
+            return this.license;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void AddDownloadProgressHandler(
+            sbstrqUNKL0AY8QZU4 handler)
+        {
+            // Handlers are added with a compare-and-swap loop, so concurrent add and remove calls
+            // are never lost. The loop retries until no other thread has replaced the delegate in
+            // between.
+            sbstrqUNKL0AY8QZU4 current = this.downloadProgress;
+            while (true)
+            {
+                sbstrqUNKL0AY8QZU4 expected = current;
+                sbstrqUNKL0AY8QZU4 combined = (sbstrqUNKL0AY8QZU4)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<sbstrqUNKL0AY8QZU4>(ref this.downloadProgress, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveDownloadProgressHandler(
+            sbstrqUNKL0AY8QZU4 handler)
+        {
+            sbstrqUNKL0AY8QZU4 current = this.downloadProgress;
+            while (true)
+            {
+                sbstrqUNKL0AY8QZU4 expected = current;
+                sbstrqUNKL0AY8QZU4 combined = (sbstrqUNKL0AY8QZU4)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<sbstrqUNKL0AY8QZU4>(ref this.downloadProgress, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddStatusMessageHandler(
+            UPN7JJb4U2cLuPrW7k handler)
+        {
+            UPN7JJb4U2cLuPrW7k current = this.statusMessage;
+            while (true)
+            {
+                UPN7JJb4U2cLuPrW7k expected = current;
+                UPN7JJb4U2cLuPrW7k combined = (UPN7JJb4U2cLuPrW7k)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<UPN7JJb4U2cLuPrW7k>(ref this.statusMessage, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveStatusMessageHandler(
+            UPN7JJb4U2cLuPrW7k handler)
+        {
+            UPN7JJb4U2cLuPrW7k current = this.statusMessage;
+            while (true)
+            {
+                UPN7JJb4U2cLuPrW7k expected = current;
+                UPN7JJb4U2cLuPrW7k combined = (UPN7JJb4U2cLuPrW7k)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<UPN7JJb4U2cLuPrW7k>(ref this.statusMessage, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void AddCompletedHandler(
+            agliLffEieVyOU41JW handler)
+        {
+            agliLffEieVyOU41JW current = this.completed;
+            while (true)
+            {
+                agliLffEieVyOU41JW expected = current;
+                agliLffEieVyOU41JW combined = (agliLffEieVyOU41JW)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<agliLffEieVyOU41JW>(ref this.completed, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void RemoveCompletedHandler(
+            agliLffEieVyOU41JW handler)
+        {
+            agliLffEieVyOU41JW current = this.completed;
+            while (true)
+            {
+                agliLffEieVyOU41JW expected = current;
+                agliLffEieVyOU41JW combined = (agliLffEieVyOU41JW)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<agliLffEieVyOU41JW>(ref this.completed, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AddAccountInformationHandler(
+            WrJXKWlldUbkyssUja handler)
+        {
+            WrJXKWlldUbkyssUja current = this.accountInformation;
+            while (true)
+            {
+                WrJXKWlldUbkyssUja expected = current;
+                WrJXKWlldUbkyssUja combined = (WrJXKWlldUbkyssUja)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<WrJXKWlldUbkyssUja>(ref this.accountInformation, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void RemoveAccountInformationHandler(
+            WrJXKWlldUbkyssUja handler)
+        {
+            WrJXKWlldUbkyssUja current = this.accountInformation;
+            while (true)
+            {
+                WrJXKWlldUbkyssUja expected = current;
+                WrJXKWlldUbkyssUja combined = (WrJXKWlldUbkyssUja)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<WrJXKWlldUbkyssUja>(ref this.accountInformation, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal DataFileDownloadManager()
+        {
+            // The work folder is created on first use. dataFolder is static, so every new instance
+            // points it at this instance's data subfolder.
+            if (!Directory.Exists(this.workFolder))
+            {
+                Directory.CreateDirectory(this.workFolder);
+            }
+
+            dataFolder = System.IO.Path.Combine(this.workFolder, "data");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeMtpDevice()
+        {
+            mtpDevice = new LpNEkltg36KlJ7i0OQ.pcOufh4WpT0Wskxd8v();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void EmptyDirectory(
+            DirectoryInfo directory)
+        {
+            Console.WriteLine("Empty " + directory.FullName);
+
+            if (!Directory.Exists(directory.FullName))
+            {
+                return;
+            }
+
+            // Only the contents are removed. The folder itself stays, and a missing folder is not
+            // an error.
+            foreach (FileInfo file in directory.GetFiles())
+            {
+                file.Delete();
+            }
+
+            foreach (DirectoryInfo subDirectory in directory.GetDirectories())
+            {
+                subDirectory.Delete(true);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void Start(
+            DestinationType destination)
+        {
+            // Files left in dataFolder from an earlier run are removed first, because the copy
+            // step later sends every file found there.
+            EmptyDirectory(new DirectoryInfo(dataFolder));
+            this.destination = destination;
+            BackgroundWorker backgroundWorker = new BackgroundWorker();
+            backgroundWorker.WorkerSupportsCancellation = true;
+            backgroundWorker.WorkerReportsProgress = true;
+            this.accountWorker = backgroundWorker;
+            this.statusMessage("Getting account information.  Please wait...");
+
+            // With manual input, no device is read and no worker runs. The download starts on the
+            // calling thread with the saved settings. An SD card location is looked up only when
+            // CopySDCard is set.
+            if (Settings.Default.ManualInput)
+            {
+                this.LoadManualSettings();
+
+                if (Settings.Default.CopySDCard)
+                {
+                    this.sdCardLocation = eVdUe0JwjHdEcB1f0D
+                        .wpPcJLH0sxPmAIAGxu.gFWYOIwusB(
+                            "lic.txt",
+                            Settings.Default.ManualInput);
+                }
+
+                this.StartDownload();
+                return;
+            }
+
+            switch (destination)
+            {
+                case DestinationType.PDA:
+                    this.accountWorker.DoWork += new DoWorkEventHandler(
+                        this.GetInformationFromPda);
+                    break;
+                case DestinationType.SDCard:
+                    this.accountWorker.DoWork += new DoWorkEventHandler(
+                        this.GetInformationFromSdCard);
+                    break;
+                // The MTP account read runs synchronously on the calling thread. Its result is
+                // wrapped in RunWorkerCompletedEventArgs so the normal completion path handles it.
+                case DestinationType.AndroidMTP:
+                    mtpDevice.MQV8uhyRZ("syvovia");
+                    var information = this.GetInformationFromMtpDevice();
+                    RunWorkerCompletedEventArgs eventArgs = new RunWorkerCompletedEventArgs(
+                        information,
+                        null,
+                        false);
+                    this.OnAccountInformationCompleted(this, eventArgs);
+                    return;
+                case DestinationType.AndroidUSBMassStorage:
+                    this.accountWorker.DoWork += new DoWorkEventHandler(
+                        this.GetInformationFromSdCard);
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException(nameof(destination));
+            }
+
+            // The completion handler is attached before RunWorkerAsync, so it cannot miss a fast
+            // result from DoWork.
+            this.accountWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(
+                this.OnAccountInformationCompleted);
+            this.accountWorker.RunWorkerAsync();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX GetInformationFromMtpDevice()
+        {
+            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+
+            try
+            {
+                // For MTP, deviceLocation is set to workFolder. StartDownload then shows this
+                // local folder as the card location.
+                this.deviceLocation = this.workFolder;
+
+                // Any older lic.txt is deleted first, so that a failed device copy cannot leave
+                // stale account details to be read.
+                var path = System.IO.Path.Combine(this.workFolder, "lic.txt");
+
+                if (File.Exists(path))
+                {
+                    File.Delete(path);
+                }
+
+                mtpDevice.ETdxiXpa9(
+                    "lic.txt",
+                    this.workFolder);
+
+                this.ReadLicenseFile(
+                    System.IO.Path.Combine(this.workFolder, "lic.txt"),
+                    out this.userId,
+                    out this.password,
+                    out this.license,
+                    out this.titleSearch,
+                    out this.licenseExtra);
+
+                if (!string.IsNullOrEmpty(this.password))
+                {
+                    this.password = this.password.ToLower();
+                }
+
+                // Problems with notfound.txt are ignored and do not fail the licence read. The
+                // device copy is removed right after the upload has been started, whatever its
+                // outcome.
+                try
+                {
+                    if (File.Exists(System.IO.Path.Combine(
+                        this.workFolder,
+                        "notfound.txt")))
+                    {
+                        File.Delete(
+                            System.IO.Path.Combine(this.workFolder, "notfound.txt"));
+                    }
+
+                    mtpDevice.ETdxiXpa9(
+                        "notfound.txt",
+                        this.workFolder);
+
+                    this.UploadNotFoundFile(
+                        System.IO.Path.Combine(this.workFolder, "notfound.txt"));
+                    mtpDevice.Pmap2iHNG("notfound.txt");
+                }
+                catch (Exception)
+                {
+                }
+
+                result.MEL12Yfmwx = true;
+                result.ibj1LsLyAZ = "Get license information";
+            }
+            catch (Exception exception)
+            {
+                result.MEL12Yfmwx = false;
+                result.ibj1LsLyAZ = exception.Message;
+            }
+
+            return result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void LoadManualSettings()
+        {
+            this.userId = Settings.Default.UserID;
+            this.password = Settings.Default.Password;
+            this.license = Settings.Default.License;
+            this.titleSearch = Settings.Default.TitleSearch;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnAccountInformationCompleted(
+            object sender,
+            RunWorkerCompletedEventArgs e)
+        {
+            var information = (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)e.Result;
+
+            // A failed account read ends the whole run with its message. The download is never
+            // started.
+            if (!information.MEL12Yfmwx)
+            {
+                this.completed(false, information.ibj1LsLyAZ);
+                return;
+            }
+
+            this.StartDownload();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void StartDownload()
+        {
+            this.statusMessage("User ID: " + this.UserID);
+            this.statusMessage("Password: ********");
+            this.statusMessage("Device Key: " + this.GetDeviceKey());
+            this.statusMessage(
+                "Download  Book and ther Media: " +
+                Settings.Default.DownloadMedia);
+            this.statusMessage(
+                "Download  Non Media: " +
+                Settings.Default.DownloadNonMedia);
+            this.statusMessage(
+                "Download Title Search: " +
+                (this.titleSearch | Settings.Default.DownloadTitleSearch));
+
+            this.accountInformation(
+                this.UserID,
+                this.Password,
+                this.GetDeviceKey(),
+                this.titleSearch | Settings.Default.DownloadTitleSearch);
+
+            if (!string.IsNullOrEmpty(this.deviceLocation))
+            {
+                this.statusMessage("SD Card Location: " + this.deviceLocation);
+            }
+            else
+            {
+                this.statusMessage("SD Card Location: " + this.sdCardLocation);
+            }
+
+            this.statusMessage("Computer Location: " + dataFolder);
+
+            try
+            {
+                long totalFilesSize;
+                int totalFilesNumber;
+                this.DownloadDataFiles(out totalFilesSize, out totalFilesNumber);
+                // downloadStarted fires only after DownloadDataFiles has returned the total size
+                // and file count. Any exception before that is reported through completed as a
+                // failure.
+                this.downloadStarted(totalFilesSize, totalFilesNumber);
+            }
+            catch (Exception exception)
+            {
+                this.completed(false, exception.Message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DownloadDataFiles(
+            out long totalFilesSize,
+            out int totalFilesNumber)
+        {
+            this.downloader = new HKCjmKGRKw12JP1cC6.WspeltFaVoXft9KuoB(dataFolder);
+            this.downloader.hiI1ElsMaO(
+                this.OnDownloaderStatus);
+            this.downloader.eUQ1sFxMg2(
+                this.OnDownloaderProgress);
+            this.downloader.yNu1pjleA9(
+                this.OnDownloaderCompleted);
+            this.downloader.gbh1ZVkuke(
+                this.UserID,
+                this.Password,
+                this.GetDeviceKey(),
+                Assembly.GetExecutingAssembly().GetName().Version.ToString(),
+                out totalFilesSize,
+                out totalFilesNumber);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDownloaderStatus(
+            string message)
+        {
+            this.statusMessage(message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDownloaderProgress(
+            long current,
+            long total,
+            string fileName,
+            int percent)
+        {
+            this.downloadProgress(current, total, fileName, percent);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDownloaderCompleted(
+            bool success,
+            string message)
+        {
+            if (success)
+            {
+                this.statusMessage(message);
+
+                // Only MTP copies on the current thread. Other destinations use copyWorker, except
+                // manual input without CopySDCard, which leaves the files in dataFolder and
+                // reports completion.
+                if (this.destination != DestinationType.AndroidMTP)
+                {
+                    if (!Settings.Default.ManualInput ||
+                        Settings.Default.CopySDCard)
+                    {
+                        this.copyWorker = new BackgroundWorker();
+                        this.copyWorker.DoWork += new DoWorkEventHandler(
+                            this.OnCopyDoWork);
+                        this.copyWorker.WorkerReportsProgress = true;
+                        this.copyWorker.RunWorkerCompleted +=
+                            this.OnCopyCompleted;
+                        this.copyWorker.RunWorkerAsync();
+                        return;
+                    }
+
+                    this.completed(
+                        true,
+                        $"Copy data files to {dataFolder} complete.");
+                }
+                else
+                {
+                    // CopyDataFiles is called directly with a fresh DoWorkEventArgs so that its
+                    // result can be read back in the same way as from a worker.
+                    var copyArgs = new DoWorkEventArgs(null);
+                    this.CopyDataFiles(copyArgs);
+                    var copyResult =
+                        (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)
+                        copyArgs.Result;
+                    this.completed(copyResult.MEL12Yfmwx, copyResult.ibj1LsLyAZ);
+                }
+
+                return;
+            }
+
+            this.completed(false, message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCopyCompleted(
+            object sender,
+            RunWorkerCompletedEventArgs e)
+        {
+            var copyResult = (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)e.Result;
+            this.completed(copyResult.MEL12Yfmwx, copyResult.ibj1LsLyAZ);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static string FindSdCard()
+        {
+            var text = "Can not locate a suitable SD card. ";
+            var drives = DriveInfo.GetDrives();
+
+            foreach (var driveInfo in drives)
+            {
+                try
+                {
+                    if (driveInfo.DriveType != DriveType.Removable)
+                    {
+                        continue;
+                    }
+
+                    // Only removable drives larger than 900,000,000 bytes are accepted. The first
+                    // one in drive order is returned.
+                    if (driveInfo.TotalSize <= 900000000L)
+                    {
+                        continue;
+                    }
+
+                    return driveInfo.Name;
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            // The second pass only chooses a better error message. If smaller removable drives
+            // exist, the last one found is named as too small.
+            foreach (var smallDrive in drives)
+            {
+                try
+                {
+                    if (smallDrive.DriveType != DriveType.Removable ||
+                        smallDrive.TotalSize >= 900000000L)
+                    {
+                        continue;
+                    }
+
+                    text =
+                        "SD card " +
+                        smallDrive.Name +
+                        " is too small.  Your PDA only accepts 1 or 2GB card.";
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            throw new DriveNotFoundException(text);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void AddCopyProgressHandler(
+            CopyProgressHandler handler)
+        {
+            CopyProgressHandler current = this.copyProgress;
+            while (true)
+            {
+                CopyProgressHandler expected = current;
+                CopyProgressHandler combined = (CopyProgressHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<CopyProgressHandler>(ref this.copyProgress, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveCopyProgressHandler(
+            CopyProgressHandler handler)
+        {
+            CopyProgressHandler current = this.copyProgress;
+            while (true)
+            {
+                CopyProgressHandler expected = current;
+                CopyProgressHandler combined = (CopyProgressHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<CopyProgressHandler>(ref this.copyProgress, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCopyDoWork(
+            object sender,
+            DoWorkEventArgs e)
+        {
+            this.CopyDataFiles(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CopyDataFiles(
+            DoWorkEventArgs e)
+        {
+            var directoryInfo = new DirectoryInfo(dataFolder);
+            var array = directoryInfo.GetFiles("*.*");
+
+            var result =
+                new GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX
+                {
+                    MEL12Yfmwx = true,
+                    ibj1LsLyAZ =
+                        "Update Completed. Please Soft-Reset your PDA and do a test scan.",
+                };
+
+            // Each pass of this loop prepares the destination and then copies every file in
+            // dataFolder. The loop repeats only when an SD card is swapped after an error. result
+            // keeps its success text unless a step fails.
+            while (true)
+            {
+                string text = null;
+
+                // For SD and USB mass storage, the data folder on the card is emptied of files, or
+                // created, before any copy is made.
+                if (this.destination == DestinationType.SDCard ||
+                    this.destination == DestinationType.AndroidUSBMassStorage)
+                {
+                    try
+                    {
+                        text =
+                            System.IO.Path.Combine(this.sdCardLocation, "data");
+
+                        if (Directory.Exists(text))
+                        {
+                            var files = Directory.GetFiles(text);
+
+                            foreach (var path in files)
+                            {
+                                File.Delete(path);
+                            }
+                        }
+                        else
+                        {
+                            Directory.CreateDirectory(text);
+                        }
+                    }
+                    catch (Exception prepareException)
+                    {
+                        // The loop keeps asking the user for another card until FindSdCard
+                        // succeeds or the user declines. Each failed search replaces the message
+                        // shown in the next prompt. AndroidUSBMassStorage never prompts and fails
+                        // straight away.
+                        for (var message = prepareException.Message;;)
+                        {
+                            if (this.destination != DestinationType.SDCard)
+                            {
+                                result.MEL12Yfmwx = false;
+                                result.ibj1LsLyAZ =
+                                    prepareException.Message;
+                                break;
+                            }
+
+                            if (TopMostMessageBox.Show(
+                                    message +
+                                    "\r\nPlease insert another SD card.",
+                                    "Error",
+                                    MessageBoxButtons.YesNo) !=
+                                DialogResult.Yes)
+                            {
+                                result.MEL12Yfmwx = false;
+                                result.ibj1LsLyAZ =
+                                    prepareException.Message +
+                                    " \r\nPlease insert another SD card.";
+                                break;
+                            }
+
+                            TopMostMessageBox.Show(
+                                "Insert a new SD card, then click OK");
+
+                            try
+                            {
+                                this.sdCardLocation = FindSdCard();
+                                break;
+                            }
+                            catch (Exception findException)
+                            {
+                                message = findException.Message;
+                            }
+                        }
+
+                        if (!result.MEL12Yfmwx)
+                        {
+                            e.Result = result;
+                            return;
+                        }
+
+                        // The new sdCardLocation is prepared again by going back to the top of the
+                        // outer loop. The loop is left with the error only when the user answers
+                        // No, or when the destination is not SDCard.
+                        continue;
+                    }
+                }
+                else if (this.destination == DestinationType.PDA)
+                {
+                    try
+                    {
+                        this.rapi.delete_device_data_files(this.deviceLocation);
+                    }
+                    catch (Exception deleteException)
+                    {
+                        result.MEL12Yfmwx = false;
+                        result.ibj1LsLyAZ = deleteException.Message;
+                        e.Result = result;
+                        return;
+                    }
+                }
+                else if (this.destination == DestinationType.AndroidMTP)
+                {
+                    // For MTP, mtpDevice is told about the data folder before the files are sent.
+                    mtpDevice.jbWbcV9Gt("data");
+                }
+
+                long copiedSize = 0;
+                long length = array.Sum(x => x.Length);
+
+                var timerWorker =
+                    new BackgroundWorker();
+                timerWorker.DoWork += this.OnRemainingTimeDoWork;
+                timerWorker.RunWorkerAsync();
+
+                // Elapsed time for the throughput figure is measured from here, after the
+                // destination has been prepared.
+                var now = DateTime.Now;
+                var restart = false;
+
+                for (var k = 0; k < array.Length; k++)
+                {
+                    this.copyProgress(k + 1, array.Length, array[k].Name);
+
+                    if (this.destination == DestinationType.SDCard ||
+                        this.destination == DestinationType.AndroidUSBMassStorage)
+                    {
+                        try
+                        {
+                            // Existing files on the card are overwritten.
+                            File.Copy(
+                                dataFolder + "\\" + array[k].Name,
+                                text + "\\" + array[k].Name,
+                                true);
+                        }
+                        catch (Exception copyException)
+                        {
+                            for (var message = copyException.Message;;)
+                            {
+                                if (TopMostMessageBox.Show(
+                                        message +
+                                        "\r\nInsert another SD card.",
+                                        "Error",
+                                        MessageBoxButtons.YesNo) !=
+                                    DialogResult.Yes)
+                                {
+                                    result.MEL12Yfmwx = false;
+                                    result.ibj1LsLyAZ = copyException.Message;
+                                    break;
+                                }
+
+                                TopMostMessageBox.Show(
+                                    "Insert a new SD card, then click OK.");
+
+                                try
+                                {
+                                    this.sdCardLocation = FindSdCard();
+                                    break;
+                                }
+                                catch (Exception findException)
+                                {
+                                    message = findException.Message;
+                                }
+                            }
+
+                            if (!result.MEL12Yfmwx)
+                            {
+                                e.Result = result;
+                                return;
+                            }
+
+                            // A failed file copy, followed by a new card being found, restarts the
+                            // outer loop from the top. The new card's data folder is prepared
+                            // again, every file is copied again, and the size total and start time
+                            // are reset.
+                            restart = true;
+                            break;
+                        }
+                    }
+                    else if (this.destination == DestinationType.PDA)
+                    {
+                        try
+                        {
+                            this.rapi.copy_from_PC_to_device(
+                                array[k].Name,
+                                dataFolder,
+                                this.deviceLocation);
+                        }
+                        catch (Exception copyException)
+                        {
+                            result.MEL12Yfmwx = false;
+                            result.ibj1LsLyAZ = copyException.Message;
+                            e.Result = result;
+                            return;
+                        }
+                    }
+                    else if (this.destination == DestinationType.AndroidMTP)
+                    {
+                        mtpDevice.kGSEMprgA(
+                            array[k].Name,
+                            dataFolder,
+                            "data");
+                    }
+
+                    var now2 = DateTime.Now;
+                    var timeSpan = now2 - now;
+                    copiedSize += array[k].Length;
+                    // This is average throughput since the copy loop began, not the rate of the
+                    // last file. For example, 6,000,000 bytes copied in 3,000 ms gives 1000 *
+                    // 6,000,000 / 3000 = 2,000,000 bytes per second. The result is a double
+                    // because TotalMilliseconds is a double.
+                    var bytesPerSecond =
+                        1000L * copiedSize / timeSpan.TotalMilliseconds;
+                    // length is reduced only after bytesPerSecond is computed, so it now holds the
+                    // bytes still to copy. For example, 30,000,000 bytes left at 2,000,000 bytes
+                    // per second gives 15 remaining seconds.
+                    length -= array[k].Length;
+                    this.remainingSeconds = (long)(length / bytesPerSecond);
+
+                    // A whole-second estimate of zero is raised to 1, so the time shown never
+                    // reaches zero while files are still being copied.
+                    if (this.remainingSeconds == 0L)
+                    {
+                        this.remainingSeconds = 1L;
+                    }
+
+                    // The estimate is reported only from the third file on (k >= 2). The first one
+                    // or two samples rest on very little elapsed time.
+                    if (k >= 2)
+                    {
+                        this.remainingTime(this.remainingSeconds);
+                    }
+                }
+
+                if (restart)
+                {
+                    continue;
+                }
+
+                break;
+            }
+
+            e.Result = result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRemainingTimeDoWork(
+            object sender,
+            DoWorkEventArgs e)
+        {
+            // This ticks once per second and reports remainingSeconds minus one each time. It
+            // shares remainingSeconds with the copy loop, which overwrites the value after every
+            // file.
+            while (this.accountWorker.CancellationPending)
+            {
+                System.Threading.Thread.Sleep(1000);
+
+                // Every tick clamps the countdown to a ceiling before decrementing: 3000 seconds
+                // overall, 300 for SDCard and 700 for AndroidMTP. A large estimate from the copy
+                // loop is therefore cut down at the next tick.
+                if (this.remainingSeconds > 3000L)
+                {
+                    this.remainingSeconds = 3000L;
+                }
+
+                if (this.destination == DestinationType.SDCard &&
+                    this.remainingSeconds > 300L)
+                {
+                    this.remainingSeconds = 300L;
+                }
+
+                if (this.destination == DestinationType.AndroidMTP &&
+                    this.remainingSeconds > 700L)
+                {
+                    this.remainingSeconds = 700L;
+                }
+
+                this.remainingSeconds--;
+                this.remainingTime(this.remainingSeconds);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void AddRemainingTimeHandler(
+            RemainingTimeHandler handler)
+        {
+            RemainingTimeHandler current = this.remainingTime;
+            while (true)
+            {
+                RemainingTimeHandler expected = current;
+                RemainingTimeHandler combined = (RemainingTimeHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<RemainingTimeHandler>(ref this.remainingTime, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveRemainingTimeHandler(
+            RemainingTimeHandler handler)
+        {
+            RemainingTimeHandler current = this.remainingTime;
+            while (true)
+            {
+                RemainingTimeHandler expected = current;
+                RemainingTimeHandler combined = (RemainingTimeHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<RemainingTimeHandler>(ref this.remainingTime, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GetInformationFromSdCard(
+            object sender,
+            DoWorkEventArgs e)
+        {
+            Console.WriteLine("GetInformationFromSDCard");
+            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+
+            try
+            {
+                // SDCard looks for the card that holds lic.txt. USB mass storage uses the path
+                // saved in the settings instead.
+                this.sdCardLocation =
+                    this.destination == DestinationType.SDCard
+                        ? eVdUe0JwjHdEcB1f0D.wpPcJLH0sxPmAIAGxu.gFWYOIwusB(
+                            "lic.txt",
+                            Settings.Default.ManualInput)
+                        : Settings.Default.USBMassStorage;
+
+                this.ReadLicenseFile(
+                    System.IO.Path.Combine(this.sdCardLocation, "lic.txt"),
+                    out this.userId,
+                    out this.password,
+                    out this.license,
+                    out this.titleSearch,
+                    out this.licenseExtra);
+
+                if (!string.IsNullOrEmpty(this.password))
+                {
+                    this.password = this.password.ToLower();
+                }
+
+                // A failed notfound.txt upload never fails the account step.
+                try
+                {
+                    this.UploadNotFoundFile(
+                        System.IO.Path.Combine(
+                            this.sdCardLocation,
+                            "notfound.txt"));
+                }
+                catch (Exception)
+                {
+                }
+
+                result.MEL12Yfmwx = true;
+                result.ibj1LsLyAZ = "Get license information";
+            }
+            catch (Exception exception)
+            {
+                result.MEL12Yfmwx = false;
+                result.ibj1LsLyAZ = exception.Message;
+            }
+
+            e.Result = result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UploadNotFoundFile(
+            string path)
+        {
+            if (!File.Exists(path))
+            {
+                return;
+            }
+
+            var list = new System.Collections.Generic.List<string>();
+
+            using (var streamReader = new StreamReader(path))
+            {
+                // Reading stops at the first empty line or at end of file, so any lines after a
+                // blank one are never uploaded. Each line is trimmed before it is added.
+                for (var text = streamReader.ReadLine();
+                     !string.IsNullOrEmpty(text);
+                     text = streamReader.ReadLine())
+                {
+                    list.Add(text.Trim());
+                }
+            }
+
+            // If there are no names, no worker is started, so the completion handler never runs
+            // and nothing is deleted.
+            if (list.Count == 0)
+            {
+                return;
+            }
+
+            var uploadWorker =
+                new BackgroundWorker();
+            uploadWorker.DoWork += this.OnUploadNotFoundDoWork;
+            uploadWorker.RunWorkerCompleted +=
+                this.OnUploadNotFoundCompleted;
+            uploadWorker.RunWorkerAsync(list);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnUploadNotFoundCompleted(
+            object sender,
+            RunWorkerCompletedEventArgs e)
+        {
+            if (this.destination == DestinationType.SDCard &&
+                !string.IsNullOrEmpty(this.sdCardLocation))
+            {
+                // On SDCard, notfound.txt on the card is deleted only after an upload that
+                // reported true. A failed upload leaves the file in place so it can be sent later.
+                if ((bool)e.Result &&
+                    File.Exists(
+                        System.IO.Path.Combine(this.sdCardLocation, "notfound.txt")))
+                {
+                    try
+                    {
+                        File.Delete(
+                            System.IO.Path.Combine(this.sdCardLocation, "notfound.txt"));
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+
+                return;
+            }
+
+            // For PDA, the file removed is the notfound.txt next to deviceLocation, and this
+            // happens whatever the upload result. Other destinations delete nothing here.
+            if (this.destination != DestinationType.PDA)
+            {
+                return;
+            }
+
+            try
+            {
+                var directoryName = System.IO.Path.GetDirectoryName(this.deviceLocation);
+
+                if (directoryName == null)
+                {
+                    return;
+                }
+
+                var path = System.IO.Path.Combine(directoryName, "notfound.txt");
+                this.rapi.delete_device_file(path);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnUploadNotFoundDoWork(
+            object sender,
+            DoWorkEventArgs e)
+        {
+            var list = e.Argument as System.Collections.Generic.List<string>;
+
+            try
+            {
+                var liveService =
+                    qV2fwWc5ebGYAThGsI.b8I2Ia6FsyMePpvEjt.br6Y9XqRE2();
+
+                byte status;
+                string text;
+                var loginToken =
+                    liveService.GetLoginToken(
+                        this.userId,
+                        this.Password,
+                        this.GetDeviceKey(),
+                        4,
+                        out status,
+                        out text);
+
+                // If the first token is null or allows zero requests, the request is made exactly
+                // once more with the same arguments. The second result is used whatever it is.
+                if (loginToken == null || loginToken.NumberOfRequestsAllowed == 0)
+                {
+                    loginToken =
+                        liveService.GetLoginToken(
+                            this.userId,
+                            this.Password,
+                            this.GetDeviceKey(),
+                            4,
+                            out status,
+                            out text);
+                }
+
+                while (list != null && list.Count > 0)
+                {
+                    System.Collections.Generic.List<string> range;
+
+                    // Names are sent in batches of at most 20 per InsertNotFound call. For
+                    // example, 45 lines go out as 20, 20 and 5. loginToken is passed by ref, so
+                    // each call can replace it for the next batch.
+                    if (list.Count > 20)
+                    {
+                        range = list.GetRange(0, 20);
+                        list.RemoveRange(0, 20);
+                    }
+                    else
+                    {
+                        range = list.GetRange(0, list.Count);
+                        list.Clear();
+                    }
+
+                    liveService.InsertNotFound(
+                        range.ToArray(),
+                        ref loginToken);
+                }
+
+                // The result is true only if every batch was sent. Any exception leaves it false,
+                // and the completion handler then keeps the notfound.txt file.
+                e.Result = true;
+            }
+            catch (Exception)
+            {
+                e.Result = false;
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ReadLicenseFile(
+            string path,
+            out string fileUserId,
+            out string filePassword,
+            out string fileLicense,
+            out bool fileTitleSearch,
+            out string fileExtra)
+        {
+            Console.WriteLine("ReadLicenseFile " + path);
+
+            if (!File.Exists(path))
+            {
+                // A missing licence file throws. The caller catches this and turns the message
+                // into a failed account result.
+                throw new FileNotFoundException(path + " is not exist");
+            }
+
+            using (var streamReader = new StreamReader(path))
+            {
+                fileUserId = streamReader.ReadLine();
+                filePassword = streamReader.ReadLine();
+                fileLicense = streamReader.ReadLine();
+                var text = streamReader.ReadLine();
+
+                // The first four lines must all be present and non-empty: user ID, password,
+                // licence and the title-search flag. A fifth line is optional and may come back
+                // null.
+                if (string.IsNullOrEmpty(fileUserId) ||
+                    string.IsNullOrEmpty(filePassword) ||
+                    string.IsNullOrEmpty(fileLicense) || string.IsNullOrEmpty(text))
+                {
+                    throw new FormatException(
+                        "\r\n" +
+                        path +
+                        " does not have a correct format. \r\nPlease put this card back to PDA then tap menu->account->save and try again");
+                }
+
+                // Only the text "true", in any letter case, turns title search on. Any other value
+                // leaves it off.
+                fileTitleSearch = string.Compare(text, "true", StringComparison.OrdinalIgnoreCase) == 0;
+                fileExtra = streamReader.ReadLine();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void GetInformationFromPda(
+            object sender,
+            DoWorkEventArgs e)
+        {
+            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+            this.connectionEvent = new System.Threading.AutoResetEvent(false);
+            this.rapi = new class_rapi();
+
+            this.rapi.evt_disconnect_device +=
+                this.OnDeviceDisconnected;
+
+            this.rapi.evt_connect_device +=
+                this.OnDeviceConnected;
+
+            // ConnectDevice fills in ibj1LsLyAZ through ref. When it fails, the worker returns at
+            // once with that message.
+            result.MEL12Yfmwx = this.rapi.ConnectDevice(ref result.ibj1LsLyAZ);
+            e.Result = result;
+
+            if (!result.MEL12Yfmwx)
+            {
+                return;
+            }
+
+            var flag = false;
+
+            // The wait polls in one-second slices so that cancelling accountWorker can end it. A
+            // connect event or a disconnect event both release it, so isConnected is checked
+            // afterwards.
+            while (!this.accountWorker.CancellationPending && !flag)
+            {
+                flag = this.connectionEvent.WaitOne(1000);
+            }
+
+            if (!this.rapi.isConnected())
+            {
+                result.MEL12Yfmwx = false;
+                result.ibj1LsLyAZ = "Can not connect to PDA, choose Download to SD card";
+            }
+            else
+            {
+                string text = null;
+
+                var text2 =
+                    Environment.GetFolderPath(
+                        Environment.SpecialFolder.Personal);
+
+                if (!Directory.Exists(text2))
+                {
+                    Directory.CreateDirectory(text2);
+                }
+
+                text2 = System.IO.Path.Combine(text2, "price.xml");
+
+                // price.xml is copied into the user's Personal folder, not into workFolder, and
+                // this replaces any earlier copy.
+                if (!this.rapi.copy_from_device_to_PC(
+                        text2,
+                        "\\Program Files\\SyvoVia\\price.xml",
+                        ref text))
+                {
+                    result.MEL12Yfmwx = false;
+                    result.ibj1LsLyAZ = text;
+                    e.Result = result;
+                }
+                else if (!this.ReadPriceXml(
+                             text2,
+                             ref this.userId,
+                             ref this.password,
+                             ref this.license,
+                             ref this.titleSearch,
+                             ref this.deviceLocation,
+                             ref text))
+                {
+                    result.MEL12Yfmwx = false;
+                    result.ibj1LsLyAZ = text;
+                }
+                else if (string.IsNullOrEmpty(this.deviceLocation))
+                {
+                    result.MEL12Yfmwx = false;
+                    result.ibj1LsLyAZ =
+                        "Can not detect your SD card.  Please insert SD card, soft reset your PDA and try again.";
+                }
+                else
+                {
+                    // The password is made lower case here, just as it is on the licence-file
+                    // paths.
+                    this.password =
+                        this.password.ToLower();
+
+                    // Failing to fetch or upload notfound.txt never fails the account step.
+                    try
+                    {
+                        var directoryName = System.IO.Path.GetDirectoryName(this.deviceLocation);
+
+                        if (directoryName != null)
+                        {
+                            var text3 =
+                                System.IO.Path.Combine(directoryName, "notfound.txt");
+                            var text4 =
+                                System.IO.Path.Combine(this.workFolder, "notfound.txt");
+
+                            if (this.rapi.copy_from_device_to_PC(
+                                    text4,
+                                    text3,
+                                    ref text))
+                            {
+                                this.UploadNotFoundFile(text4);
+                            }
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+
+            e.Result = result;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool ReadPriceXml(
+            string path,
+            ref string xmlUserId,
+            ref string xmlPassword,
+            ref string xmlLicense,
+            ref bool xmlTitleSearch,
+            ref string xmlLocalDrive,
+            ref string errorMessage)
+        {
+            XmlTextReader xmlTextReader = null;
+
+            try
+            {
+                xmlTextReader = new XmlTextReader(path);
+                // Setting XmlResolver to null stops the reader from resolving external DTDs or
+                // entities that the file points to.
+                xmlTextReader.XmlResolver = null;
+                string text = null;
+                string text2 = null;
+
+                while (xmlTextReader.Read())
+                {
+                    if (XmlNodeType.Element == xmlTextReader.NodeType)
+                    {
+                        switch (xmlTextReader.Depth)
+                        {
+                            case 1:
+                            {
+                                text2 = xmlTextReader.Name;
+
+                                break;
+                            }
+
+                            case 2:
+                                text = xmlTextReader.Name;
+
+                                break;
+                        }
+                    }
+
+                    // Only text nodes carry values. An element only records its name by depth:
+                    // depth 1 is the section and depth 2 is the field.
+                    if (XmlNodeType.Text != xmlTextReader.NodeType)
+                    {
+                        continue;
+                    }
+
+                    // A text value is matched by its depth-2 element name first. When no field
+                    // name matches, the value is kept as the drive only if its depth-1 section is
+                    // local_drive.
+                    switch (text)
+                    {
+                        case "id":
+                            xmlUserId = xmlTextReader.Value;
+
+                            continue;
+                        case "pass":
+                            xmlPassword = xmlTextReader.Value;
+
+                            continue;
+                        case "license":
+                            xmlLicense = xmlTextReader.Value;
+
+                            continue;
+                        case "download_title_search":
+                            xmlTitleSearch = string.Compare(
+                                    "True",
+                                    xmlTextReader.Value,
+                                    StringComparison.OrdinalIgnoreCase) ==
+                                0;
+
+                            continue;
+                    }
+
+                    if ("local_drive" == text2)
+                    {
+                        xmlLocalDrive = xmlTextReader.Value;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Every failure closes the reader and returns false with the exception message.
+                // The caller shows this message as the account error.
+                if (xmlTextReader != null)
+                {
+                    xmlTextReader.Close();
+                }
+
+                errorMessage = ex.Message;
+                return false;
+            }
+
+            xmlTextReader.Close();
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDeviceConnected()
+        {
+            this.connectionEvent.Set();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnDeviceDisconnected()
+        {
+            this.connectionEvent.Set();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void Stop(
+            bool success,
+            string message)
+        {
+            // Cancelling the account worker and stopping the downloader are both done whether
+            // success is true or false. completed fires here only for a failure.
+            if (this.accountWorker != null)
+            {
+                this.accountWorker.CancelAsync();
+            }
+
+            // The downloader may not exist yet if Stop is called before the download has started.
+            this.downloader?.qms18oXIvT();
+
+            if (!success)
+            {
+                this.completed(false, message);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
+        internal void AddDownloadStartedHandler(
+            DownloadStartedHandler handler)
+        {
+            DownloadStartedHandler current = this.downloadStarted;
+            while (true)
+            {
+                DownloadStartedHandler expected = current;
+                DownloadStartedHandler combined = (DownloadStartedHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<DownloadStartedHandler>(ref this.downloadStarted, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+
+        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RemoveDownloadStartedHandler(
+            DownloadStartedHandler handler)
+        {
+            DownloadStartedHandler current = this.downloadStarted;
+            while (true)
+            {
+                DownloadStartedHandler expected = current;
+                DownloadStartedHandler combined = (DownloadStartedHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<DownloadStartedHandler>(ref this.downloadStarted, combined, expected);
+                if ((object)current == (object)expected)
+                {
+                    break;
+                }
+            }
+        }
+    }
+}
