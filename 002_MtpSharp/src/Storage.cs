@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 
 namespace MtpSharp
@@ -49,7 +50,7 @@ namespace MtpSharp
 
         public ValueType GetDate()
         {
-            throw new Exception("Currently not implemented");
+            return File.GetLastWriteTime(this.ObjectPath);
         }
 
         public virtual string ToString()

@@ -23,7 +23,7 @@ namespace AppUpdate
       XmlTextReader xmlTextReader = (XmlTextReader) null;
       try
       {
-        xmlTextReader = new XmlTextReader("http://updates.example/productupdate/pcdownloader.xml");
+        xmlTextReader = new XmlTextReader(bratarex.Properties.Settings.Default.UpdateFeedUrl);
         xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
         xmlTextReader.MoveToContent();
         string str = "";

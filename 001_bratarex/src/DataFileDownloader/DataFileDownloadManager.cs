@@ -11,7 +11,7 @@ namespace DataFileDownloader
     using bratarex;
     using bratarex.com.telvanor.www1;
     using bratarex.Properties;
-    using lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm;
+    using static DownloadEvents.DownloaderCallbacks;
 
     internal class DataFileDownloadManager
     {
@@ -19,13 +19,13 @@ namespace DataFileDownloader
             Environment.GetFolderPath(Environment.SpecialFolder.Personal),
             "astdownloader");
 
-        private sbstrqUNKL0AY8QZU4 downloadProgress;
+        private ProgressHandler downloadProgress;
 
-        private UPN7JJb4U2cLuPrW7k statusMessage;
+        private StatusHandler statusMessage;
 
-        private agliLffEieVyOU41JW completed;
+        private FinishedHandler completed;
 
-        private WrJXKWlldUbkyssUja accountInformation;
+        private StartDownloadHandler accountInformation;
 
         private string userId;
 
@@ -35,7 +35,7 @@ namespace DataFileDownloader
 
         private bool titleSearch;
 
-        private HKCjmKGRKw12JP1cC6.WspeltFaVoXft9KuoB downloader;
+        private DownloadHelper.FileDownloader downloader;
 
         private BackgroundWorker accountWorker;
 
@@ -43,7 +43,7 @@ namespace DataFileDownloader
 
         private DestinationType destination;
 
-        private static LpNEkltg36KlJ7i0OQ.pcOufh4WpT0Wskxd8v mtpDevice;
+        private static MtpPhone mtpDevice;
 
         private static string dataFolder;
 
@@ -101,17 +101,17 @@ namespace DataFileDownloader
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddDownloadProgressHandler(
-            sbstrqUNKL0AY8QZU4 handler)
+            ProgressHandler handler)
         {
             // Handlers are added with a compare-and-swap loop, so concurrent add and remove calls
             // are never lost. The loop retries until no other thread has replaced the delegate in
             // between.
-            sbstrqUNKL0AY8QZU4 current = this.downloadProgress;
+            ProgressHandler current = this.downloadProgress;
             while (true)
             {
-                sbstrqUNKL0AY8QZU4 expected = current;
-                sbstrqUNKL0AY8QZU4 combined = (sbstrqUNKL0AY8QZU4)Delegate.Combine(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<sbstrqUNKL0AY8QZU4>(ref this.downloadProgress, combined, expected);
+                ProgressHandler expected = current;
+                ProgressHandler combined = (ProgressHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<ProgressHandler>(ref this.downloadProgress, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -121,14 +121,14 @@ namespace DataFileDownloader
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveDownloadProgressHandler(
-            sbstrqUNKL0AY8QZU4 handler)
+            ProgressHandler handler)
         {
-            sbstrqUNKL0AY8QZU4 current = this.downloadProgress;
+            ProgressHandler current = this.downloadProgress;
             while (true)
             {
-                sbstrqUNKL0AY8QZU4 expected = current;
-                sbstrqUNKL0AY8QZU4 combined = (sbstrqUNKL0AY8QZU4)Delegate.Remove(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<sbstrqUNKL0AY8QZU4>(ref this.downloadProgress, combined, expected);
+                ProgressHandler expected = current;
+                ProgressHandler combined = (ProgressHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<ProgressHandler>(ref this.downloadProgress, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -138,14 +138,14 @@ namespace DataFileDownloader
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddStatusMessageHandler(
-            UPN7JJb4U2cLuPrW7k handler)
+            StatusHandler handler)
         {
-            UPN7JJb4U2cLuPrW7k current = this.statusMessage;
+            StatusHandler current = this.statusMessage;
             while (true)
             {
-                UPN7JJb4U2cLuPrW7k expected = current;
-                UPN7JJb4U2cLuPrW7k combined = (UPN7JJb4U2cLuPrW7k)Delegate.Combine(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<UPN7JJb4U2cLuPrW7k>(ref this.statusMessage, combined, expected);
+                StatusHandler expected = current;
+                StatusHandler combined = (StatusHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<StatusHandler>(ref this.statusMessage, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -155,14 +155,14 @@ namespace DataFileDownloader
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveStatusMessageHandler(
-            UPN7JJb4U2cLuPrW7k handler)
+            StatusHandler handler)
         {
-            UPN7JJb4U2cLuPrW7k current = this.statusMessage;
+            StatusHandler current = this.statusMessage;
             while (true)
             {
-                UPN7JJb4U2cLuPrW7k expected = current;
-                UPN7JJb4U2cLuPrW7k combined = (UPN7JJb4U2cLuPrW7k)Delegate.Remove(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<UPN7JJb4U2cLuPrW7k>(ref this.statusMessage, combined, expected);
+                StatusHandler expected = current;
+                StatusHandler combined = (StatusHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<StatusHandler>(ref this.statusMessage, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -172,14 +172,14 @@ namespace DataFileDownloader
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddCompletedHandler(
-            agliLffEieVyOU41JW handler)
+            FinishedHandler handler)
         {
-            agliLffEieVyOU41JW current = this.completed;
+            FinishedHandler current = this.completed;
             while (true)
             {
-                agliLffEieVyOU41JW expected = current;
-                agliLffEieVyOU41JW combined = (agliLffEieVyOU41JW)Delegate.Combine(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<agliLffEieVyOU41JW>(ref this.completed, combined, expected);
+                FinishedHandler expected = current;
+                FinishedHandler combined = (FinishedHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<FinishedHandler>(ref this.completed, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -189,14 +189,14 @@ namespace DataFileDownloader
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void RemoveCompletedHandler(
-            agliLffEieVyOU41JW handler)
+            FinishedHandler handler)
         {
-            agliLffEieVyOU41JW current = this.completed;
+            FinishedHandler current = this.completed;
             while (true)
             {
-                agliLffEieVyOU41JW expected = current;
-                agliLffEieVyOU41JW combined = (agliLffEieVyOU41JW)Delegate.Remove(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<agliLffEieVyOU41JW>(ref this.completed, combined, expected);
+                FinishedHandler expected = current;
+                FinishedHandler combined = (FinishedHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<FinishedHandler>(ref this.completed, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -206,14 +206,14 @@ namespace DataFileDownloader
 
         [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddAccountInformationHandler(
-            WrJXKWlldUbkyssUja handler)
+            StartDownloadHandler handler)
         {
-            WrJXKWlldUbkyssUja current = this.accountInformation;
+            StartDownloadHandler current = this.accountInformation;
             while (true)
             {
-                WrJXKWlldUbkyssUja expected = current;
-                WrJXKWlldUbkyssUja combined = (WrJXKWlldUbkyssUja)Delegate.Combine(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<WrJXKWlldUbkyssUja>(ref this.accountInformation, combined, expected);
+                StartDownloadHandler expected = current;
+                StartDownloadHandler combined = (StartDownloadHandler)Delegate.Combine(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<StartDownloadHandler>(ref this.accountInformation, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -223,14 +223,14 @@ namespace DataFileDownloader
 
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void RemoveAccountInformationHandler(
-            WrJXKWlldUbkyssUja handler)
+            StartDownloadHandler handler)
         {
-            WrJXKWlldUbkyssUja current = this.accountInformation;
+            StartDownloadHandler current = this.accountInformation;
             while (true)
             {
-                WrJXKWlldUbkyssUja expected = current;
-                WrJXKWlldUbkyssUja combined = (WrJXKWlldUbkyssUja)Delegate.Remove(expected, handler);
-                current = System.Threading.Interlocked.CompareExchange<WrJXKWlldUbkyssUja>(ref this.accountInformation, combined, expected);
+                StartDownloadHandler expected = current;
+                StartDownloadHandler combined = (StartDownloadHandler)Delegate.Remove(expected, handler);
+                current = System.Threading.Interlocked.CompareExchange<StartDownloadHandler>(ref this.accountInformation, combined, expected);
                 if ((object)current == (object)expected)
                 {
                     break;
@@ -254,7 +254,7 @@ namespace DataFileDownloader
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeMtpDevice()
         {
-            mtpDevice = new LpNEkltg36KlJ7i0OQ.pcOufh4WpT0Wskxd8v();
+            mtpDevice = new MtpPhone();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -304,8 +304,8 @@ namespace DataFileDownloader
 
                 if (Settings.Default.CopySDCard)
                 {
-                    this.sdCardLocation = eVdUe0JwjHdEcB1f0D
-                        .wpPcJLH0sxPmAIAGxu.gFWYOIwusB(
+                    this.sdCardLocation = SdCardFinder
+                        .FindDriveWithFile(
                             "lic.txt",
                             Settings.Default.ManualInput);
                 }
@@ -327,7 +327,7 @@ namespace DataFileDownloader
                 // The MTP account read runs synchronously on the calling thread. Its result is
                 // wrapped in RunWorkerCompletedEventArgs so the normal completion path handles it.
                 case DestinationType.AndroidMTP:
-                    mtpDevice.MQV8uhyRZ("syvovia");
+                    mtpDevice.SelectAppFolder("syvovia");
                     var information = this.GetInformationFromMtpDevice();
                     RunWorkerCompletedEventArgs eventArgs = new RunWorkerCompletedEventArgs(
                         information,
@@ -351,9 +351,9 @@ namespace DataFileDownloader
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX GetInformationFromMtpDevice()
+        private Interop.Status.FlagLabelPair GetInformationFromMtpDevice()
         {
-            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+            var result = default(Interop.Status.FlagLabelPair);
 
             try
             {
@@ -370,7 +370,7 @@ namespace DataFileDownloader
                     File.Delete(path);
                 }
 
-                mtpDevice.ETdxiXpa9(
+                mtpDevice.CopyFileToComputer(
                     "lic.txt",
                     this.workFolder);
 
@@ -400,25 +400,25 @@ namespace DataFileDownloader
                             System.IO.Path.Combine(this.workFolder, "notfound.txt"));
                     }
 
-                    mtpDevice.ETdxiXpa9(
+                    mtpDevice.CopyFileToComputer(
                         "notfound.txt",
                         this.workFolder);
 
                     this.UploadNotFoundFile(
                         System.IO.Path.Combine(this.workFolder, "notfound.txt"));
-                    mtpDevice.Pmap2iHNG("notfound.txt");
+                    mtpDevice.DeleteFile("notfound.txt");
                 }
                 catch (Exception)
                 {
                 }
 
-                result.MEL12Yfmwx = true;
-                result.ibj1LsLyAZ = "Get license information";
+                result.flagValue = true;
+                result.label = "Get license information";
             }
             catch (Exception exception)
             {
-                result.MEL12Yfmwx = false;
-                result.ibj1LsLyAZ = exception.Message;
+                result.flagValue = false;
+                result.label = exception.Message;
             }
 
             return result;
@@ -438,13 +438,13 @@ namespace DataFileDownloader
             object sender,
             RunWorkerCompletedEventArgs e)
         {
-            var information = (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)e.Result;
+            var information = (Interop.Status.FlagLabelPair)e.Result;
 
             // A failed account read ends the whole run with its message. The download is never
             // started.
-            if (!information.MEL12Yfmwx)
+            if (!information.flagValue)
             {
-                this.completed(false, information.ibj1LsLyAZ);
+                this.completed(false, information.label);
                 return;
             }
 
@@ -505,14 +505,14 @@ namespace DataFileDownloader
             out long totalFilesSize,
             out int totalFilesNumber)
         {
-            this.downloader = new HKCjmKGRKw12JP1cC6.WspeltFaVoXft9KuoB(dataFolder);
-            this.downloader.hiI1ElsMaO(
+            this.downloader = new DownloadHelper.FileDownloader(dataFolder);
+            this.downloader.AddStatusHandler(
                 this.OnDownloaderStatus);
-            this.downloader.eUQ1sFxMg2(
+            this.downloader.AddProgressHandler(
                 this.OnDownloaderProgress);
-            this.downloader.yNu1pjleA9(
+            this.downloader.AddCompletedHandler(
                 this.OnDownloaderCompleted);
-            this.downloader.gbh1ZVkuke(
+            this.downloader.RequestFiles(
                 this.UserID,
                 this.Password,
                 this.GetDeviceKey(),
@@ -576,9 +576,9 @@ namespace DataFileDownloader
                     var copyArgs = new DoWorkEventArgs(null);
                     this.CopyDataFiles(copyArgs);
                     var copyResult =
-                        (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)
+                        (Interop.Status.FlagLabelPair)
                         copyArgs.Result;
-                    this.completed(copyResult.MEL12Yfmwx, copyResult.ibj1LsLyAZ);
+                    this.completed(copyResult.flagValue, copyResult.label);
                 }
 
                 return;
@@ -592,8 +592,8 @@ namespace DataFileDownloader
             object sender,
             RunWorkerCompletedEventArgs e)
         {
-            var copyResult = (GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX)e.Result;
-            this.completed(copyResult.MEL12Yfmwx, copyResult.ibj1LsLyAZ);
+            var copyResult = (Interop.Status.FlagLabelPair)e.Result;
+            this.completed(copyResult.flagValue, copyResult.label);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -700,10 +700,10 @@ namespace DataFileDownloader
             var array = directoryInfo.GetFiles("*.*");
 
             var result =
-                new GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX
+                new Interop.Status.FlagLabelPair
                 {
-                    MEL12Yfmwx = true,
-                    ibj1LsLyAZ =
+                    flagValue = true,
+                    label =
                         "Update Completed. Please Soft-Reset your PDA and do a test scan.",
                 };
 
@@ -748,8 +748,8 @@ namespace DataFileDownloader
                         {
                             if (this.destination != DestinationType.SDCard)
                             {
-                                result.MEL12Yfmwx = false;
-                                result.ibj1LsLyAZ =
+                                result.flagValue = false;
+                                result.label =
                                     prepareException.Message;
                                 break;
                             }
@@ -761,8 +761,8 @@ namespace DataFileDownloader
                                     MessageBoxButtons.YesNo) !=
                                 DialogResult.Yes)
                             {
-                                result.MEL12Yfmwx = false;
-                                result.ibj1LsLyAZ =
+                                result.flagValue = false;
+                                result.label =
                                     prepareException.Message +
                                     " \r\nPlease insert another SD card.";
                                 break;
@@ -782,7 +782,7 @@ namespace DataFileDownloader
                             }
                         }
 
-                        if (!result.MEL12Yfmwx)
+                        if (!result.flagValue)
                         {
                             e.Result = result;
                             return;
@@ -802,8 +802,8 @@ namespace DataFileDownloader
                     }
                     catch (Exception deleteException)
                     {
-                        result.MEL12Yfmwx = false;
-                        result.ibj1LsLyAZ = deleteException.Message;
+                        result.flagValue = false;
+                        result.label = deleteException.Message;
                         e.Result = result;
                         return;
                     }
@@ -811,7 +811,7 @@ namespace DataFileDownloader
                 else if (this.destination == DestinationType.AndroidMTP)
                 {
                     // For MTP, mtpDevice is told about the data folder before the files are sent.
-                    mtpDevice.jbWbcV9Gt("data");
+                    mtpDevice.PrepareSubfolder("data");
                 }
 
                 long copiedSize = 0;
@@ -853,8 +853,8 @@ namespace DataFileDownloader
                                         MessageBoxButtons.YesNo) !=
                                     DialogResult.Yes)
                                 {
-                                    result.MEL12Yfmwx = false;
-                                    result.ibj1LsLyAZ = copyException.Message;
+                                    result.flagValue = false;
+                                    result.label = copyException.Message;
                                     break;
                                 }
 
@@ -872,7 +872,7 @@ namespace DataFileDownloader
                                 }
                             }
 
-                            if (!result.MEL12Yfmwx)
+                            if (!result.flagValue)
                             {
                                 e.Result = result;
                                 return;
@@ -897,15 +897,15 @@ namespace DataFileDownloader
                         }
                         catch (Exception copyException)
                         {
-                            result.MEL12Yfmwx = false;
-                            result.ibj1LsLyAZ = copyException.Message;
+                            result.flagValue = false;
+                            result.label = copyException.Message;
                             e.Result = result;
                             return;
                         }
                     }
                     else if (this.destination == DestinationType.AndroidMTP)
                     {
-                        mtpDevice.kGSEMprgA(
+                        mtpDevice.SendFileToSubfolder(
                             array[k].Name,
                             dataFolder,
                             "data");
@@ -957,10 +957,10 @@ namespace DataFileDownloader
             object sender,
             DoWorkEventArgs e)
         {
-            // This ticks once per second and reports remainingSeconds minus one each time. It
-            // shares remainingSeconds with the copy loop, which overwrites the value after every
-            // file.
-            while (this.accountWorker.CancellationPending)
+            // This ticks once per second until the run is stopped, and reports remainingSeconds
+            // minus one each time. It shares remainingSeconds with the copy loop, which overwrites
+            // the value after every file.
+            while (!this.accountWorker.CancellationPending)
             {
                 System.Threading.Thread.Sleep(1000);
 
@@ -1029,7 +1029,7 @@ namespace DataFileDownloader
             DoWorkEventArgs e)
         {
             Console.WriteLine("GetInformationFromSDCard");
-            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+            var result = default(Interop.Status.FlagLabelPair);
 
             try
             {
@@ -1037,7 +1037,7 @@ namespace DataFileDownloader
                 // saved in the settings instead.
                 this.sdCardLocation =
                     this.destination == DestinationType.SDCard
-                        ? eVdUe0JwjHdEcB1f0D.wpPcJLH0sxPmAIAGxu.gFWYOIwusB(
+                        ? SdCardFinder.FindDriveWithFile(
                             "lic.txt",
                             Settings.Default.ManualInput)
                         : Settings.Default.USBMassStorage;
@@ -1067,13 +1067,13 @@ namespace DataFileDownloader
                 {
                 }
 
-                result.MEL12Yfmwx = true;
-                result.ibj1LsLyAZ = "Get license information";
+                result.flagValue = true;
+                result.label = "Get license information";
             }
             catch (Exception exception)
             {
-                result.MEL12Yfmwx = false;
-                result.ibj1LsLyAZ = exception.Message;
+                result.flagValue = false;
+                result.label = exception.Message;
             }
 
             e.Result = result;
@@ -1178,7 +1178,7 @@ namespace DataFileDownloader
             try
             {
                 var liveService =
-                    qV2fwWc5ebGYAThGsI.b8I2Ia6FsyMePpvEjt.br6Y9XqRE2();
+                    new LiveService();
 
                 byte status;
                 string text;
@@ -1288,7 +1288,7 @@ namespace DataFileDownloader
             object sender,
             DoWorkEventArgs e)
         {
-            var result = default(GjhrPFjRN3roi8dVey.DAsPJhTX7VQSwv90ZX);
+            var result = default(Interop.Status.FlagLabelPair);
             this.connectionEvent = new System.Threading.AutoResetEvent(false);
             this.rapi = new class_rapi();
 
@@ -1298,12 +1298,12 @@ namespace DataFileDownloader
             this.rapi.evt_connect_device +=
                 this.OnDeviceConnected;
 
-            // ConnectDevice fills in ibj1LsLyAZ through ref. When it fails, the worker returns at
+            // ConnectDevice fills in label through ref. When it fails, the worker returns at
             // once with that message.
-            result.MEL12Yfmwx = this.rapi.ConnectDevice(ref result.ibj1LsLyAZ);
+            result.flagValue = this.rapi.ConnectDevice(ref result.label);
             e.Result = result;
 
-            if (!result.MEL12Yfmwx)
+            if (!result.flagValue)
             {
                 return;
             }
@@ -1320,8 +1320,8 @@ namespace DataFileDownloader
 
             if (!this.rapi.isConnected())
             {
-                result.MEL12Yfmwx = false;
-                result.ibj1LsLyAZ = "Can not connect to PDA, choose Download to SD card";
+                result.flagValue = false;
+                result.label = "Can not connect to PDA, choose Download to SD card";
             }
             else
             {
@@ -1345,8 +1345,8 @@ namespace DataFileDownloader
                         "\\Program Files\\SyvoVia\\price.xml",
                         ref text))
                 {
-                    result.MEL12Yfmwx = false;
-                    result.ibj1LsLyAZ = text;
+                    result.flagValue = false;
+                    result.label = text;
                     e.Result = result;
                 }
                 else if (!this.ReadPriceXml(
@@ -1358,13 +1358,13 @@ namespace DataFileDownloader
                              ref this.deviceLocation,
                              ref text))
                 {
-                    result.MEL12Yfmwx = false;
-                    result.ibj1LsLyAZ = text;
+                    result.flagValue = false;
+                    result.label = text;
                 }
                 else if (string.IsNullOrEmpty(this.deviceLocation))
                 {
-                    result.MEL12Yfmwx = false;
-                    result.ibj1LsLyAZ =
+                    result.flagValue = false;
+                    result.label =
                         "Can not detect your SD card.  Please insert SD card, soft reset your PDA and try again.";
                 }
                 else
@@ -1527,7 +1527,7 @@ namespace DataFileDownloader
             }
 
             // The downloader may not exist yet if Stop is called before the download has started.
-            this.downloader?.qms18oXIvT();
+            this.downloader?.Stop();
 
             if (!success)
             {

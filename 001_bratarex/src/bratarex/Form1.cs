@@ -14,7 +14,7 @@ namespace bratarex
 {
 	public class Form1 : System.Windows.Forms.Form
 	{
-		private ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm downloader = null;
+		private DataFileDownloader.DataFileDownloadManager downloader = null;
 		private long totalDownloadSize = 0;
 		private long downloadedBytes = 0;
 		private long lastCurrentBytes = 0;
@@ -77,8 +77,8 @@ namespace bratarex
 
             // The callback is registered before the check is started, so an installer that is
             // found right away still reaches HandleNewInstallCB.
-            UCyD0LXt1XdLHjpepVD.IYqyX6X4T9VdmuW07aC.N1JOIOKFvy( new UCyD0LXt1XdLHjpepVD.IYqyX6X4T9VdmuW07aC.HTerFaXxQwv4Sf9fwmA(HandleNewInstallCB) );
-            UCyD0LXt1XdLHjpepVD.IYqyX6X4T9VdmuW07aC.nJiYzWelou();
+            AppUpdate.UpdateStarter.RegisterNewInstallerCallback( new AppUpdate.UpdateStarter.NewInstallerCallback(HandleNewInstallCB) );
+            AppUpdate.UpdateStarter.StartCheck();
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -160,7 +160,7 @@ namespace bratarex
             }
 			catch ( Exception ex )
 			{
-				Wt8Re1nui3dYDxyFMR.tsVgdjqHnbnmnmJ4h2.gHmrBEwEH7( "Main", ex );
+				Log.LogError( "Main", ex );
                 System.Threading.Thread.Sleep(2000);
 
             }
@@ -171,7 +171,7 @@ namespace bratarex
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void MyCommonExceptionHandlingMethod(object sender, System.Threading.ThreadExceptionEventArgs t)
         {
-            Wt8Re1nui3dYDxyFMR.tsVgdjqHnbnmnmJ4h2.gHmrBEwEH7("MyCommonExceptionHandlingMethod", t.Exception);
+            Log.LogError("MyCommonExceptionHandlingMethod", t.Exception);
         }
 
         private delegate void NewStatus(string output);
@@ -392,7 +392,7 @@ namespace bratarex
 					listOutputItems.Add( "We can not verify your account." );
 					listOutputItems.Add( "User ID: " + downloader.UserID);
 					listOutputItems.Add( "Password: " + downloader.Password);
-					listOutputItems.Add( "Device Key: " + downloader.y4kIGiZZTw() );
+					listOutputItems.Add( "Device Key: " + downloader.GetDeviceKey() );
 					listOutputItems.Add( "Please check your PDA to make sure your user id and password above are correct and your account is active" );
 					listOutputItems.Add( "If you switch to a new PDA, please contact us so we can move your account to your new PDA" );
 				}
@@ -605,15 +605,16 @@ namespace bratarex
             // A fresh downloader is created for each run and all callbacks are attached to it
             // before the transfer starts. On_Closing and mnuExit use the latest instance to stop
             // it.
-            downloader = new ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm();
+            downloader = new DataFileDownloader.DataFileDownloadManager();
 
             try
             {
-                // If the MTP probe throws, the form switches to USB mass storage and disables MTP
-                // for the rest of the session, and no download starts.
-                if( _rbAndroidMTP.Checked )
+                // The phone is probed only while Media Device is in use (enabled and checked). If
+                // the probe throws, the form switches to USB mass storage and disables MTP for the
+                // rest of the session, and no download starts.
+                if( _rbAndroidMTP.Enabled && _rbAndroidMTP.Checked )
                 {
-                    ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm.DfR1y1BpV8();
+                    DataFileDownloader.DataFileDownloadManager.InitializeMtpDevice();
                 }
             }
             catch( Exception )
@@ -624,13 +625,13 @@ namespace bratarex
                 return;
             }
 
-            downloader.snRIP7dYRA( new ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm.Up2c8eKZEeEc3jC786( StartProgress ) );
-            downloader.eWuIA4kxLx( new lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm.sbstrqUNKL0AY8QZU4( OnDownloadProgress ) );
-            downloader.FbvIk3GZkG( new lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm.UPN7JJb4U2cLuPrW7k( NewStatus2 ) );
-            downloader.W7MIhoLp7S( new lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm.agliLffEieVyOU41JW( StatusDownloadComplete ) );
-            downloader.l7UIxUtWPo( new lQZKUROpIbPyxKHrRh.vMeKdk5t3JZa9CBqJm.WrJXKWlldUbkyssUja( UpdateAccountInfo ) );
-            downloader.eMaIadrS2c( new ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm.hxktit0BejMiyW0vPa( OnRemainingTime ) );
-            downloader.tkAIeAb31C( new ckKAAZMeoRsLNVuqZq.EVwm49hgXIfHCSOZRm.klL3YfSlQ88UqW300I( OnCopyProgress ) );
+            downloader.AddDownloadStartedHandler( new DataFileDownloader.DataFileDownloadManager.DownloadStartedHandler( StartProgress ) );
+            downloader.AddDownloadProgressHandler( new DownloadEvents.DownloaderCallbacks.ProgressHandler( OnDownloadProgress ) );
+            downloader.AddStatusMessageHandler( new DownloadEvents.DownloaderCallbacks.StatusHandler( NewStatus2 ) );
+            downloader.AddCompletedHandler( new DownloadEvents.DownloaderCallbacks.FinishedHandler( StatusDownloadComplete ) );
+            downloader.AddAccountInformationHandler( new DownloadEvents.DownloaderCallbacks.StartDownloadHandler( UpdateAccountInfo ) );
+            downloader.AddRemainingTimeHandler( new DataFileDownloader.DataFileDownloadManager.RemainingTimeHandler( OnRemainingTime ) );
+            downloader.AddCopyProgressHandler( new DataFileDownloader.DataFileDownloadManager.CopyProgressHandler( OnCopyProgress ) );
 
             //save user setting
             Properties.Settings.Default.USBMassStorage = _txtUSBMassStorage.Text.Trim();
@@ -670,14 +671,14 @@ namespace bratarex
 				_groupBox1.Enabled = false;
 				_btnDownload.Enabled = false;
 
-                downloader.Nqf1B1P9lK( (DestinationType) nSelected );
+                downloader.Start( (DestinationType) nSelected );
             }
             catch( Exception ex )
 			{
 				_btnDownload.Enabled = true;
 				_groupBox1.Enabled = true;
-                Wt8Re1nui3dYDxyFMR.tsVgdjqHnbnmnmJ4h2.gHmrBEwEH7("DoDownload", ex);
-                downloader.f1UI5ssWlP(false, ex.Message);
+                Log.LogError("DoDownload", ex);
+                downloader.Stop(false, ex.Message);
             }
         }
 
@@ -729,7 +730,7 @@ namespace bratarex
         private void On_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if( downloader != null )
-				downloader.f1UI5ssWlP(true, "Shutdown application");
+				downloader.Stop(true, "Shutdown application");
 		}
 
         /// <summary>
@@ -1187,7 +1188,7 @@ namespace bratarex
 			// The running download is stopped before the form closes. On_Closing does the same for
 			// every other way of closing the form.
 			if( downloader != null )
-				downloader.f1UI5ssWlP( true, "Shutdown Application" );
+				downloader.Stop( true, "Shutdown Application" );
 
 			Close();
 		}

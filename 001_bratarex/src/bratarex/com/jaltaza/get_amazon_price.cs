@@ -5,4 +5,43 @@ namespace bratarex.com.jaltaza
 
     [GeneratedCodeAttribute("System.Web.Services", "4.6.1586.0")]
     public delegate void get_amazon_priceCompletedEventHandler(object sender, get_amazon_priceCompletedEventArgs e);
+
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.1586.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class get_amazon_priceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal get_amazon_priceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public bool Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((bool)(this.results[0]));
+            }
+        }
+        
+        /// <remarks/>
+        public book_info[] _book_info {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((book_info[])(this.results[1]));
+            }
+        }
+        
+        /// <remarks/>
+        public string output_text {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[2]));
+            }
+        }
+    }
 }

@@ -1,0 +1,28 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace bratarex
+{
+	/// <summary>
+	/// Writes errors to error.log in the program's work folder and to the console.
+	/// </summary>
+	internal static class Log
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void LogError(string text, Exception ex)
+		{
+			string line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text + ": " + ex;
+			Console.WriteLine(line);
+			try
+			{
+				string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "astdownloader");
+				Directory.CreateDirectory(folder);
+				File.AppendAllText(Path.Combine(folder, "error.log"), line + Environment.NewLine);
+			}
+			catch (IOException)
+			{
+			}
+		}
+	}
+}
