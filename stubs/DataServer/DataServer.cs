@@ -10,6 +10,7 @@
 //   files).
 // Usage: DataServer [prefix] [folder]; DATASERVER_PREFIX and DATASERVER_ROOT name them too.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -24,6 +25,9 @@ public static class DataServer
     private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
     private static readonly XNamespace Tempuri = "http://tempuri.org/";
     private static readonly object FileLock = new object();
+
+    /// <summary>How many barcodes each InsertNotFound call brought, in order.</summary>
+    public static readonly List<int> InsertNotFoundBatches = new List<int>();
 
     public static int Main(string[] args)
     {
@@ -113,10 +117,11 @@ public static class DataServer
                     new XElement(Tempuri + "failedMessage", "The data server stand-in refuses every login."));
                 break;
             case "InsertNotFound":
-                var barcodes = call.Element(Tempuri + "barcodes")?.Elements().Select(e => e.Value) ?? Enumerable.Empty<string>();
+                var barcodes = call.Element(Tempuri + "barcodes")?.Elements().Select(e => e.Value).ToList() ?? new List<string>();
                 lock (FileLock)
                 {
                     File.AppendAllLines(Path.Combine(root, "notfound-received.txt"), barcodes);
+                    InsertNotFoundBatches.Add(barcodes.Count);
                 }
 
                 response.Add(call.Element(Tempuri + "token"));

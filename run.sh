@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds Data Downloader and starts it together with the data server stand-in (stubs/DataServer).
+# Without a display, the program runs under xvfb-run.
+set -euo pipefail
+cd "$(dirname "$0")"
+dotnet build DataDownloader.sln -v q -nologo
+export MONO_IOMAP=all
+export DATASERVER_ROOT="${DATASERVER_ROOT:-$PWD/stubs/DataServer/files}"
+mkdir -p "$DATASERVER_ROOT"
+mono stubs/DataServer/bin/Debug/net48/DataServer.exe &
+server=$!
+trap 'kill $server' EXIT
+display=()
+if [ -z "${DISPLAY:-}" ]; then display=(xvfb-run -a); fi
+"${display[@]}" mono 001_bratarex/bin/Debug/net48/bratarex.exe
