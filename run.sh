@@ -12,4 +12,7 @@ server=$!
 trap 'kill $server' EXIT
 display=()
 if [ -z "${DISPLAY:-}" ]; then display=(xvfb-run -a); fi
-"${display[@]}" mono 001_bratarex/bin/Debug/net48/bratarex.exe
+# Mono names every program it runs mono-sgen. Run through a copy of mono named after the program,
+# so that the program's one-instance check finds its own name.
+cp -u "$(readlink -f "$(command -v mono)")" 001_bratarex/bin/Debug/net48/bratarex
+"${display[@]}" 001_bratarex/bin/Debug/net48/bratarex 001_bratarex/bin/Debug/net48/bratarex.exe
