@@ -127,22 +127,22 @@ public static class DataServer
                 response.Add(call.Element(Tempuri + "token"));
                 break;
             default:
-                Reply(context, 500, "text/xml; charset=utf-8", new XElement(
+                Reply(context, 500, new XElement(
                     Soap + "Fault",
                     new XElement("faultcode", "soap:Client"),
                     new XElement("faultstring", method + " is not served by the data server stand-in.")));
                 return;
         }
 
-        Reply(context, 200, "text/xml; charset=utf-8", response);
+        Reply(context, 200, response);
     }
 
-    private static void Reply(HttpListenerContext context, int status, string contentType, XElement body)
+    private static void Reply(HttpListenerContext context, int status, XElement body)
     {
         var envelope = new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body));
         byte[] bytes = Encoding.UTF8.GetBytes(envelope.ToString(SaveOptions.DisableFormatting));
         context.Response.StatusCode = status;
-        context.Response.ContentType = contentType;
+        context.Response.ContentType = "text/xml; charset=utf-8";
         context.Response.ContentLength64 = bytes.Length;
         context.Response.OutputStream.Write(bytes, 0, bytes.Length);
     }
