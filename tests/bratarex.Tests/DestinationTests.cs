@@ -144,7 +144,7 @@ public class DestinationTests
     }
 
     [Fact]
-    public void IPhoneUsesTheImportedAccountAndLeavesTheFilesInTheDataFolder()
+    public void IPhoneUsesTheImportedAccountAndCopiesToTheCardOnlyWithCopySdCard()
     {
         var settings = bratarex.Properties.Settings.Default;
         settings.UserID = "phoneuser";
@@ -160,6 +160,23 @@ public class DestinationTests
             Assert.True(run.Success);
             Assert.Equal("Copy data files to " + Run.DataFolder + " complete.", run.Message);
             Assert.Empty(run.Copies);
+        }
+
+        using (var card = new SdCard())
+        {
+            Temp.LicenseFolder(card.Root, "carduser", "pw", "CARD-LIC", "false");
+            Run.Settings(manualInput: true, copySdCard: true);
+            using (var run = new Run().Start((DestinationType)4))
+            {
+                Assert.StartsWith("This license code is invalid for user ID: phoneuser", run.Message);
+                Assert.Contains("SD Card Location: " + card.Root, run.Status);
+
+                run.CopyBehindLicenseCheck(DataFiles);
+
+                Assert.True(run.Success, run.Message);
+                Assert.Equal("Update Completed. Please Soft-Reset your PDA and do a test scan.", run.Message);
+                Assert.Equal(DataFiles, Directory.GetFiles(Path.Combine(card.Root, "data")).Select(Path.GetFileName).OrderBy(f => f));
+            }
         }
     }
 

@@ -297,7 +297,7 @@ namespace DataFileDownloader
 
             // With manual input, no device is read and no worker runs. The download starts on the
             // calling thread with the saved settings. An SD card location is looked up only when
-            // CopySDCard is set.
+            // CopySDCard is set, and the copy then goes to that card as for the SDCard destination.
             if (Settings.Default.ManualInput)
             {
                 this.LoadManualSettings();
@@ -308,6 +308,7 @@ namespace DataFileDownloader
                         .FindDriveWithFile(
                             "lic.txt",
                             Settings.Default.ManualInput);
+                    this.destination = DestinationType.SDCard;
                 }
 
                 this.StartDownload();
