@@ -1,5 +1,8 @@
+using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Settings = bratarex.Properties.Settings;
@@ -92,6 +95,85 @@ public class FormTests
             Assert.True(window.Get<TextBox>("_txtUSBMassStorage").Enabled);
             window.Check("_rbAndroidMTP");
             Assert.False(window.Get<TextBox>("_txtUSBMassStorage").Enabled);
+        }
+    }
+
+    [Fact]
+    public void AboutShowsTheVersionAndExitOrClosingTheWindowStopsTheRun()
+    {
+        Settings.Default.FirstRun = "3";
+        Settings.Default.ManualInput = false;
+        using (var dialogs = new Dialogs())
+        {
+            using (var window = new Window())
+            {
+                window.Get<MenuItem>("mnuAbout").PerformClick();
+                Assert.Contains("Data Downloader Version: 9.1\r\nBuild: 0.0\r\nCopyright 2005-2013 SyvoVia Inc. All Rights Reserved.", dialogs.All);
+
+                var worker = AccountWorkerOfARun(window);
+                window.Get<MenuItem>("mnuExit").PerformClick();
+                Assert.True(window.Form.IsDisposed);
+                Assert.True(worker.CancellationPending);
+            }
+
+            using (var window = new Window())
+            {
+                var worker = AccountWorkerOfARun(window);
+                window.Form.Close();
+                Assert.True(worker.CancellationPending);
+            }
+        }
+    }
+
+    [Fact]
+    public void ImportLicTxtFillsInTheAccountAndSavesIt()
+    {
+        Settings.Default.FirstRun = "3";
+        Settings.Default.UserID = Settings.Default.Password = Settings.Default.License = "";
+        Settings.Default.Save();
+        string licTxt = Path.Combine(Temp.LicenseFolder(Temp.Folder(), "importuser", "ImportPass", "IMPORT-LIC"), "lic.txt");
+        using (var window = new Window())
+        using (new System.Threading.Timer(_ => ChooseInOpenFileDialog(licTxt), null, 100, 100))
+        {
+            window.Check("_rbiPhone");
+            window.Get<Button>("_btnImport").PerformClick();
+            Assert.Equal("importuser", window.Get<TextBox>("_txtUserID").Text);
+            Assert.Equal("ImportPass", window.Get<TextBox>("_txtPassword").Text);
+            Assert.Equal("IMPORT-LIC", window.Get<TextBox>("_txtLicense").Text);
+        }
+
+        Settings.Default.Reload();
+        Assert.Equal(new[] { "importuser", "ImportPass", "IMPORT-LIC" }, new[] { Settings.Default.UserID, Settings.Default.Password, Settings.Default.License });
+    }
+
+    /// <summary>Runs from an app path without lic.txt, so the window holds a downloader.</summary>
+    private static BackgroundWorker AccountWorkerOfARun(Window window)
+    {
+        window.Check("_rbAndroid");
+        window.Check("_rbAndroidUSBMassStorage");
+        window.Get<TextBox>("_txtUSBMassStorage").Text = Temp.Folder();
+        window.Start();
+        var downloader = window.Get<DataFileDownloader.DataFileDownloadManager>("downloader");
+        var worker = (BackgroundWorker)downloader.GetType().GetField("accountWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(downloader);
+        Assert.False(worker.CancellationPending);
+        return worker;
+    }
+
+    /// <summary>Types the path in the open-file dialog's file name box and presses Open, as a user does.</summary>
+    private static void ChooseInOpenFileDialog(string path)
+    {
+        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+        {
+            object dialog = form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            Func<string, Control> control = name => (Control)typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            form.BeginInvoke((Action)(() =>
+            {
+                if (form.Visible)
+                {
+                    control("fileNameComboBox").Text = path;
+                    ((Button)control("openSaveButton")).PerformClick();
+                }
+            }));
         }
     }
 }
