@@ -107,11 +107,10 @@ public class FormTests
         {
             using (var window = new Window())
             {
-                // The run comes first: a message box's loop may leave Mono's own context on this
-                // thread, which would send the run's results to another thread.
-                var worker = AccountWorkerOfARun(window);
                 window.Get<MenuItem>("mnuAbout").PerformClick();
                 Assert.Contains("Data Downloader Version: 9.1\r\nBuild: 0.0\r\nCopyright 2005-2013 SyvoVia Inc. All Rights Reserved.", dialogs.All);
+
+                var worker = AccountWorkerOfARun(window);
                 window.Get<MenuItem>("mnuExit").PerformClick();
                 Assert.True(window.Form.IsDisposed);
                 Assert.True(worker.CancellationPending);

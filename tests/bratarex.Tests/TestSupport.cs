@@ -299,6 +299,8 @@ internal sealed class Window : IDisposable
     /// <summary>Presses Start and waits until the run has ended and Start is enabled again.</summary>
     internal void Start()
     {
+        // A message box's loop leaves Mono's own context on this thread; the run reports here.
+        SynchronizationContext.SetSynchronizationContext(new WindowContext(this.Form));
         int before = this.StatusLines.Length;
         this.Get<Button>("_btnDownload").PerformClick();
         Temp.WaitFor(
