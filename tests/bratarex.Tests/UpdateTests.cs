@@ -1,4 +1,6 @@
 using System.IO;
+using System.Net;
+using System.Text;
 using System.Threading;
 using AppUpdate;
 using Xunit;
@@ -31,6 +33,52 @@ public class UpdateTests
         }
         finally
         {
+            File.Delete(Path.Combine(Server.Root, Feed));
+        }
+    }
+
+    [Fact]
+    public void AnInstallerNamedWithAFolderIsFetchedIntoTheTempFolder()
+    {
+        Server.Start();
+        var site = new HttpListener();
+        site.Prefixes.Add("http://localhost:18732/");
+        site.Start();
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    var context = site.GetContext();
+                    context.Response.AddHeader("Content-Disposition", "attachment; filename=\"updates/setup-99.msi\"");
+                    context.Response.Close(Encoding.ASCII.GetBytes("installer bytes"), false);
+                }
+            }
+            catch (System.Exception)
+            {
+                // The site is closed at the end of the test.
+            }
+        }) { IsBackground = true }.Start();
+        Server.Serve(Feed, "<appinfo><version>99.0.0.0</version><url>x</url><installer>http://localhost:18732/setup</installer></appinfo>");
+        try
+        {
+            using (new Dialogs())
+            {
+                var checker = new UpdateChecker();
+                checker.ReadUpdateInfo();
+                string installer = "";
+                string version = "";
+
+                Assert.True(checker.CheckForUpdate(ref installer, ref version));
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "setup-99.msi"), installer);
+                Assert.Equal("installer bytes", File.ReadAllText(installer));
+                File.Delete(installer);
+            }
+        }
+        finally
+        {
+            site.Close();
             File.Delete(Path.Combine(Server.Root, Feed));
         }
     }

@@ -97,10 +97,12 @@ namespace AppUpdate
     {
       Interop.Status.FlagLabelPair result = new Interop.Status.FlagLabelPair();
       result.flagValue = true;
+      WebResponse webResponse = (WebResponse) null;
+      FileStream fileStream = (FileStream) null;
       try
       {
         WebRequest webRequest = WebRequest.Create(updateInfo.title);
-        WebResponse webResponse = webRequest.GetResponse();
+        webResponse = webRequest.GetResponse();
         string path2 = "";
         int length2 = 0;
         if (webResponse != null)
@@ -124,7 +126,8 @@ namespace AppUpdate
                     if (strArray2.Length == 2 && strArray2[0].Trim().ToLower() == "filename")
                     {
                       char[] chArray = new char[2] {' ', '"'};
-                      path2 = strArray2[1].Trim(chArray);
+                      // Only the file name is kept, so the installer stays in the temp folder.
+                      path2 = Path.GetFileName(strArray2[1].Trim(chArray).Replace('\\', '/'));
                     }
                   }
                   break;
@@ -159,7 +162,7 @@ namespace AppUpdate
           Stream responseStream = webResponse.GetResponseStream();
           int num = 0;
           byte[] buffer = new byte[8192];
-          FileStream fileStream = new FileStream(installerPath, FileMode.CreateNew);
+          fileStream = new FileStream(installerPath, FileMode.CreateNew);
           while (length2 == 0 || num < length2)
           {
             int count = 8192;
@@ -186,6 +189,10 @@ namespace AppUpdate
       }
       catch
       {
+        if (fileStream != null)
+          fileStream.Close();
+        if (webResponse != null)
+          webResponse.Close();
         if (installerPath.Length > 0)
         {
           try
