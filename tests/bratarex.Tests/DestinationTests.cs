@@ -117,6 +117,16 @@ public class DestinationTests
                 Assert.True(run.Success, run.Message);
                 Assert.Equal(DataFiles, Directory.GetFiles(Path.Combine(pda, "Storage Card", "data")).Select(Path.GetFileName).OrderBy(f => f));
             }
+
+            // A price.xml without a password still goes on to the data request.
+            File.WriteAllText(
+                Path.Combine(pda, "Program Files", "SyvoVia", "price.xml"),
+                "<settings><account><id>pdauser</id><license>PDA-LIC</license></account>" +
+                "<local_drive><drive>\\Storage Card\\data</drive></local_drive></settings>");
+            using (var run = new Run().Start(DestinationType.PDA))
+            {
+                Assert.StartsWith("This license code is invalid for user ID: pdauser", run.Message);
+            }
         }
         finally
         {

@@ -1371,9 +1371,12 @@ namespace DataFileDownloader
                 else
                 {
                     // The password is made lower case here, just as it is on the licence-file
-                    // paths.
-                    this.password =
-                        this.password.ToLower();
+                    // paths, where a missing one stays missing.
+                    if (!string.IsNullOrEmpty(this.password))
+                    {
+                        this.password =
+                            this.password.ToLower();
+                    }
 
                     // Failing to fetch or upload notfound.txt never fails the account step.
                     try
