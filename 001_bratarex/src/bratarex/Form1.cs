@@ -307,12 +307,13 @@ namespace bratarex
 				
 				// A fixed allowance per method is added on top of the transfer estimate: 5 minutes
 				// for SD card, 35 for direct-to-PDA, 10 for either Android mode. With 60 seconds
-				// left on SD card the label shows 00:06:00.
-				if( _rbFromSDCard.Checked == true )//download by PC first
+				// left on SD card the label shows 00:06:00. One PDA option is always checked, so
+				// the PDA allowances are only taken when Android is not the device.
+				if( _rbAndroid.Checked == false && _rbFromSDCard.Checked == true )//download by PC first
 				{
 					ts = ts.Add( new TimeSpan( 0, 5, 0 ));
 				}
-				else if( _rbFromPDA.Checked == true )//download to device directly
+				else if( _rbAndroid.Checked == false && _rbFromPDA.Checked == true )//download to device directly
 				{
 					ts = ts.Add( new TimeSpan( 0, 35, 0 ));
 				}
