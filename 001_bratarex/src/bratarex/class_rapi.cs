@@ -365,7 +365,7 @@ namespace bratarex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncActive()
     {
-      if (connectDeviceHandler == null || activeSyncActiveHandler == null)
+      if (activeSyncActiveHandler == null)
         return;
       activeSyncActiveHandler();
     }
@@ -373,7 +373,7 @@ namespace bratarex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncDisconnect()
     {
-      if (connectDeviceHandler == null || activeSyncDisconnectHandler == null)
+      if (activeSyncDisconnectHandler == null)
         return;
       activeSyncDisconnectHandler();
     }
@@ -381,7 +381,7 @@ namespace bratarex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncListen()
     {
-      if (connectDeviceHandler == null || activeSyncListenHandler == null)
+      if (activeSyncListenHandler == null)
         return;
       activeSyncListenHandler();
     }
@@ -389,7 +389,7 @@ namespace bratarex
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncAnswer()
     {
-      if (connectDeviceHandler == null || activeSyncAnswerHandler == null)
+      if (activeSyncAnswerHandler == null)
         return;
       activeSyncAnswerHandler();
     }
