@@ -132,6 +132,13 @@ namespace DownloadHelper
                         var buffer = new byte[65536];
                         int count;
 
+                        // Each file starts with a report of 0 bytes, by which the window tells
+                        // that a new file has begun.
+                        if (size > 0)
+                        {
+                            this.progress?.Invoke(0, size, path, 0);
+                        }
+
                         while ((count = source.Read(buffer, 0, buffer.Length)) > 0)
                         {
                             if (this.stopped)
