@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
 using bratarex;
@@ -13,7 +12,6 @@ namespace AppUpdate
   {
     private Interop.Versions.ComponentInfo updateInfo;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal void ReadUpdateInfo()
     {
       updateInfo = new Interop.Versions.ComponentInfo();
@@ -77,7 +75,6 @@ namespace AppUpdate
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal bool CheckForUpdate(ref string installerPath, ref string newVersion)
     {
       Version version = Assembly.GetExecutingAssembly().GetName().Version;
@@ -92,7 +89,6 @@ namespace AppUpdate
       return false;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private bool DownloadInstaller(ref string installerPath)
     {
       Interop.Status.FlagLabelPair result = new Interop.Status.FlagLabelPair();
@@ -208,7 +204,6 @@ namespace AppUpdate
       return result.flagValue;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public UpdateChecker()
     {
     }

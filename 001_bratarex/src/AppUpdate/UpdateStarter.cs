@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace AppUpdate
@@ -11,13 +10,11 @@ namespace AppUpdate
   {
     private static NewInstallerCallback newInstaller;
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void RegisterNewInstallerCallback(NewInstallerCallback callback)
     {
       newInstaller = callback;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     internal static void StartCheck()
     {
       SynchronizationContext window = SynchronizationContext.Current ?? new SynchronizationContext();
@@ -27,7 +24,6 @@ namespace AppUpdate
       thread.Start();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private static void Check(SynchronizationContext window)
     {
       UpdateChecker checker = new UpdateChecker();

@@ -5,7 +5,6 @@ namespace DataFileDownloader
     using System.IO;
     using System.Linq;
     using System.Reflection;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using System.Xml;
     using bratarex;
@@ -76,7 +75,6 @@ namespace DataFileDownloader
 
         internal string UserID
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.userId;
@@ -85,21 +83,17 @@ namespace DataFileDownloader
 
         internal string Password
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return this.password;
             }
         }
 
-        [SpecialName]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal string GetDeviceKey()
         {
             return this.license;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddDownloadProgressHandler(
             ProgressHandler handler)
         {
@@ -119,7 +113,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveDownloadProgressHandler(
             ProgressHandler handler)
         {
@@ -136,7 +129,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddStatusMessageHandler(
             StatusHandler handler)
         {
@@ -153,7 +145,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveStatusMessageHandler(
             StatusHandler handler)
         {
@@ -170,7 +161,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddCompletedHandler(
             FinishedHandler handler)
         {
@@ -187,7 +177,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void RemoveCompletedHandler(
             FinishedHandler handler)
         {
@@ -204,7 +193,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddAccountInformationHandler(
             StartDownloadHandler handler)
         {
@@ -221,7 +209,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void RemoveAccountInformationHandler(
             StartDownloadHandler handler)
         {
@@ -238,7 +225,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal DataFileDownloadManager()
         {
             // The work folder is created on first use. dataFolder is static, so every new instance
@@ -251,13 +237,11 @@ namespace DataFileDownloader
             dataFolder = System.IO.Path.Combine(this.workFolder, "data");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeMtpDevice()
         {
             mtpDevice = new MtpPhone();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void EmptyDirectory(
             DirectoryInfo directory)
         {
@@ -281,7 +265,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void Start(
             DestinationType destination)
         {
@@ -351,7 +334,6 @@ namespace DataFileDownloader
             this.accountWorker.RunWorkerAsync();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Interop.Status.FlagLabelPair GetInformationFromMtpDevice()
         {
             var result = default(Interop.Status.FlagLabelPair);
@@ -425,7 +407,6 @@ namespace DataFileDownloader
             return result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void LoadManualSettings()
         {
             this.userId = Settings.Default.UserID;
@@ -434,7 +415,6 @@ namespace DataFileDownloader
             this.titleSearch = Settings.Default.TitleSearch;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnAccountInformationCompleted(
             object sender,
             RunWorkerCompletedEventArgs e)
@@ -452,7 +432,6 @@ namespace DataFileDownloader
             this.StartDownload();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void StartDownload()
         {
             this.statusMessage("User ID: " + this.UserID);
@@ -501,7 +480,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DownloadDataFiles(
             out long totalFilesSize,
             out int totalFilesNumber)
@@ -522,14 +500,12 @@ namespace DataFileDownloader
                 out totalFilesNumber);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDownloaderStatus(
             string message)
         {
             this.statusMessage(message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDownloaderProgress(
             long current,
             long total,
@@ -539,7 +515,6 @@ namespace DataFileDownloader
             this.downloadProgress(current, total, fileName, percent);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDownloaderCompleted(
             bool success,
             string message)
@@ -588,7 +563,6 @@ namespace DataFileDownloader
             this.completed(false, message);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCopyCompleted(
             object sender,
             RunWorkerCompletedEventArgs e)
@@ -597,7 +571,6 @@ namespace DataFileDownloader
             this.completed(copyResult.flagValue, copyResult.label);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string FindSdCard()
         {
             var text = "Can not locate a suitable SD card. ";
@@ -651,7 +624,6 @@ namespace DataFileDownloader
             throw new DriveNotFoundException(text);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddCopyProgressHandler(
             CopyProgressHandler handler)
         {
@@ -668,7 +640,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveCopyProgressHandler(
             CopyProgressHandler handler)
         {
@@ -685,7 +656,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCopyDoWork(
             object sender,
             DoWorkEventArgs e)
@@ -693,7 +663,6 @@ namespace DataFileDownloader
             this.CopyDataFiles(e);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void CopyDataFiles(
             DoWorkEventArgs e)
         {
@@ -953,7 +922,6 @@ namespace DataFileDownloader
             e.Result = result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnRemainingTimeDoWork(
             object sender,
             DoWorkEventArgs e)
@@ -990,7 +958,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddRemainingTimeHandler(
             RemainingTimeHandler handler)
         {
@@ -1007,7 +974,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveRemainingTimeHandler(
             RemainingTimeHandler handler)
         {
@@ -1024,7 +990,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetInformationFromSdCard(
             object sender,
             DoWorkEventArgs e)
@@ -1080,7 +1045,6 @@ namespace DataFileDownloader
             e.Result = result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UploadNotFoundFile(
             string path)
         {
@@ -1118,7 +1082,6 @@ namespace DataFileDownloader
             uploadWorker.RunWorkerAsync(list);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnUploadNotFoundCompleted(
             object sender,
             RunWorkerCompletedEventArgs e)
@@ -1169,7 +1132,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnUploadNotFoundDoWork(
             object sender,
             DoWorkEventArgs e)
@@ -1239,7 +1201,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ReadLicenseFile(
             string path,
             out string fileUserId,
@@ -1284,7 +1245,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void GetInformationFromPda(
             object sender,
             DoWorkEventArgs e)
@@ -1408,7 +1368,6 @@ namespace DataFileDownloader
             e.Result = result;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private bool ReadPriceXml(
             string path,
             ref string xmlUserId,
@@ -1506,19 +1465,16 @@ namespace DataFileDownloader
             return true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDeviceConnected()
         {
             this.connectionEvent.Set();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnDeviceDisconnected()
         {
             this.connectionEvent.Set();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void Stop(
             bool success,
             string message)
@@ -1539,7 +1495,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
         internal void AddDownloadStartedHandler(
             DownloadStartedHandler handler)
         {
@@ -1556,7 +1511,6 @@ namespace DataFileDownloader
             }
         }
 
-        [SpecialName, MethodImpl(MethodImplOptions.NoInlining)]
         internal void RemoveDownloadStartedHandler(
             DownloadStartedHandler handler)
         {

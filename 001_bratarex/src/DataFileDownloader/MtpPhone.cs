@@ -2,7 +2,6 @@ namespace DataFileDownloader
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
     using MtpSharp;
 
     /// <summary>
@@ -16,7 +15,6 @@ namespace DataFileDownloader
         private Storage appFolder;
 
         /// <summary>Opens the first connected device; throws when there is none.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal MtpPhone()
         {
             using (var manager = new DeviceManager())
@@ -34,7 +32,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SelectAppFolder(
             string folderName)
         {
@@ -51,7 +48,6 @@ namespace DataFileDownloader
                 "Can not find the folder " + folderName + " on " + this.device.Name);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void CopyFileToComputer(
             string fileName,
             string computerFolder)
@@ -65,7 +61,6 @@ namespace DataFileDownloader
             file.CopyTo(computerFolder);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void DeleteFile(
             string fileName)
         {
@@ -73,7 +68,6 @@ namespace DataFileDownloader
         }
 
         /// <summary>Creates the subfolder when it is missing and removes the files in it.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void PrepareSubfolder(
             string folderName)
         {
@@ -87,7 +81,6 @@ namespace DataFileDownloader
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void SendFileToSubfolder(
             string fileName,
             string computerFolder,
@@ -96,7 +89,6 @@ namespace DataFileDownloader
             FindChild(this.appFolder, folderName).SendFile(Path.Combine(computerFolder, fileName));
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static Storage FindChild(
             Storage folder,
             string name)

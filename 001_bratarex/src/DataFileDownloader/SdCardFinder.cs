@@ -2,14 +2,12 @@ namespace DataFileDownloader
 {
     using System;
     using System.IO;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Finds the SD card: the first ready drive that holds a given file at its root.
     /// </summary>
     internal static class SdCardFinder
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal static string FindDriveWithFile(
             string fileName,
             bool manualInput)

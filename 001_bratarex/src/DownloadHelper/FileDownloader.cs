@@ -5,7 +5,6 @@ namespace DownloadHelper
     using System.IO;
     using System.Linq;
     using System.Net;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using bratarex.com.telvanor.www;
     using bratarex.Properties;
@@ -26,25 +25,21 @@ namespace DownloadHelper
 
         private volatile bool stopped;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal FileDownloader(string dataFolder)
         {
             this.dataFolder = dataFolder;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddStatusHandler(StatusHandler handler)
         {
             this.status = (StatusHandler)Delegate.Combine(this.status, handler);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddProgressHandler(ProgressHandler handler)
         {
             this.progress = (ProgressHandler)Delegate.Combine(this.progress, handler);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AddCompletedHandler(FinishedHandler handler)
         {
             this.completed = (FinishedHandler)Delegate.Combine(this.completed, handler);
@@ -54,7 +49,6 @@ namespace DownloadHelper
         /// The server checks the account and licence here. When it refuses, its text is thrown;
         /// otherwise the listed files are fetched in the background.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void RequestFiles(
             string userId,
             string password,
@@ -95,7 +89,6 @@ namespace DownloadHelper
         }
 
         /// <summary>Fetches the entries into the data folder on a background thread.</summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void FetchFiles(FileEntry[] entries)
         {
             Directory.CreateDirectory(this.dataFolder);
@@ -104,13 +97,11 @@ namespace DownloadHelper
             thread.Start();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal void Stop()
         {
             this.stopped = true;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Fetch(FileEntry[] entries)
         {
             var clock = Stopwatch.StartNew();

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Text;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Media;
 using System.ComponentModel;
@@ -60,7 +59,6 @@ namespace bratarex
 
 		private System.Windows.Forms.RadioButton[] _rbDestinations;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private Form1()
 		{
             InitializeComponent();
@@ -81,7 +79,6 @@ namespace bratarex
             AppUpdate.UpdateStarter.StartCheck();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void HandleNewInstallCB(string newInstallerPath, string newVersion)
         {
             DialogResult diagResult = MessageBox.Show("Do you want to install the new version " + newVersion + "?", "Install", MessageBoxButtons.YesNo);
@@ -121,7 +118,6 @@ namespace bratarex
             
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void ShowMainWindow()
         {
             this.Visible = true;
@@ -133,7 +129,6 @@ namespace bratarex
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose( bool disposing )
         {
             if( disposing )
@@ -149,7 +144,6 @@ namespace bratarex
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]
         static void Main() 
 		{
@@ -168,21 +162,18 @@ namespace bratarex
 			
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void MyCommonExceptionHandlingMethod(object sender, System.Threading.ThreadExceptionEventArgs t)
         {
             Log.LogError("MyCommonExceptionHandlingMethod", t.Exception);
         }
 
         private delegate void NewStatus(string output);
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void AddStatus(string status)
 		{
 			_lstStatus.Items.Add( status );
 			_lstStatus.SelectedIndex = _lstStatus.Items.Count - 1;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StartProgress(long TotalSize, int TotalFileCount)
 		{
 			totalDownloadSize = TotalSize;
@@ -222,7 +213,6 @@ namespace bratarex
 
 		private delegate void StatusResult(bool OK, string output);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SetTimeLabel(bool OK, string output)
 		{
 			_lblTime.Text = output;
@@ -230,7 +220,6 @@ namespace bratarex
 
 		private delegate void singleProgress(string action, string name, long curr, long total, int kbps);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDownloadProgress(long currentSize, long totalSize, string name, int kbps)
 		{
 			// Only the file name, without its folder, is shown in the status label.
@@ -246,7 +235,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateSingleProgress(string action, string name, long curr, long total, int kbps)
 		{
 			_lblStatus.Text = action + name + " (" + curr.ToString("n0") + "/" + total.ToString("n0") + ")";
@@ -274,7 +262,6 @@ namespace bratarex
 
 		private delegate void RemainingTimeHandler(long remainingSeconds);
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ShowRemainingTime(long remainingSeconds)
         {
 			// Zero or negative values leave the label unchanged. The cast to int bounds how many
@@ -286,7 +273,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void UpdateDownloadSpeed(long curr, int kbps)
         {
 			try
@@ -330,7 +316,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnCopyProgress(long curr, long total, string name)
 		{
 			if(this._lblStatus.InvokeRequired == true)
@@ -344,7 +329,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnRemainingTime(long remainingSeconds)
 		{
 			if(this._lblStatus.InvokeRequired == true)
@@ -358,7 +342,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StatusDownloadComplete(bool OK, string output)
 		{
 			// A null or empty output becomes string.Empty so the StartsWith checks below do not
@@ -439,7 +422,6 @@ namespace bratarex
 			TopMostMessageBox.Show( output );
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void StatusFinished(string output)
 		{
 			// StatusFinished always passes true. FinishStatus re-enables the controls whether or
@@ -455,7 +437,6 @@ namespace bratarex
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FinishStatus(bool OK, string output)
 		{
 			_lstStatus.Items.Add( output );
@@ -466,7 +447,6 @@ namespace bratarex
 			_groupBox1.Enabled = true;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Form1_Load(object sender, System.EventArgs e)
 		{
 			RestoreUserSettings();
@@ -495,7 +475,6 @@ namespace bratarex
                 MessageBox.Show(txt, cap2, btns);
             }
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RestoreUserSettings()
 		{
 			// The index order is 0 PDA, 1 SD card, 2 Android MTP, 3 Android USB mass storage.
@@ -552,7 +531,6 @@ namespace bratarex
 			}
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void NewStatus2(string output)
 		{
 			if( this._lstStatus.InvokeRequired == true)
@@ -566,7 +544,6 @@ namespace bratarex
 			}
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuAbout_Click(object sender, System.EventArgs e)
 		{
 			string cap = String.Empty;
@@ -583,7 +560,6 @@ namespace bratarex
 				+ "\r\nCopyright 2005-2013 SyvoVia Inc. All Rights Reserved.");
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnDownload_Click(object sender, System.EventArgs e)
 		{
 			Console.WriteLine("BtnDownloadClick");
@@ -591,7 +567,6 @@ namespace bratarex
             DoDownload();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void DoDownload()
         {
             
@@ -683,7 +658,6 @@ namespace bratarex
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void UpdateAccountInfo(string sUserID, string sPassword, string sLic, bool allowTitleSearch )
 		{
 			_txtUserID.Text = sUserID;
@@ -698,7 +672,6 @@ namespace bratarex
 		}
 
         //Save user settings
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SaveUserSettings()
 		{
 			// 0 means MTP and 0 means SD card. Any other state is stored as 1, and
@@ -727,7 +700,6 @@ namespace bratarex
 			Properties.Settings.Default.Save();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void On_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			if( downloader != null )
@@ -738,7 +710,6 @@ namespace bratarex
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -1183,7 +1154,6 @@ namespace bratarex
 
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void mnuExit_Click(object sender, System.EventArgs e )
 		{
 			// The running download is stopped before the form closes. On_Closing does the same for
@@ -1194,13 +1164,11 @@ namespace bratarex
 			Close();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void Form1_Resize(object sender, System.EventArgs e)
 		{
 	
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void btnImport_Click(object sender, System.EventArgs e)
 		{
 			OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -1237,31 +1205,26 @@ namespace bratarex
 			}
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbAndroidMTP_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetWizardOptions(DestinationType.AndroidMTP);
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void SetWizardOptions( DestinationType step)
 		{
 
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbFromSDCard_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetWizardOptions(DestinationType.SDCard);
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbFromPDA_CheckedChanged(object sender, System.EventArgs e)
 		{
 			SetWizardOptions(DestinationType.PDA);
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbAndroidUSBMassStorage_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// The app path box is used only for USB mass storage, so it is enabled only while that
@@ -1270,13 +1233,11 @@ namespace bratarex
             SetWizardOptions( DestinationType.AndroidUSBMassStorage );
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbAndroid_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshDeviceBox();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshDeviceBox()
         {
             // Only the option group of the selected device can be used. All three device buttons
@@ -1286,13 +1247,11 @@ namespace bratarex
 			this._groupiPhone.Enabled = this._rbiPhone.Checked;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbPDA_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshDeviceBox();
 		}
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void rbiPhone_CheckedChanged(object sender, System.EventArgs e)
 		{
 			RefreshDeviceBox();

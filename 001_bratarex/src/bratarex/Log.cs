@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace bratarex
 {
@@ -9,7 +8,6 @@ namespace bratarex
 	/// </summary>
 	internal static class Log
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void LogError(string text, Exception ex)
 		{
 			string line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " + text + ": " + ex;

@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 namespace bratarex
@@ -8,13 +7,11 @@ namespace bratarex
 	/// </summary>
 	internal static class TopMostMessageBox
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DialogResult Show(string text)
 		{
 			return Show(text, string.Empty, MessageBoxButtons.OK);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
 		{
 			using (Form owner = new Form())

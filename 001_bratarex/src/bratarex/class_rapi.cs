@@ -1,7 +1,6 @@
 using OpenNETCF.Desktop.Communication;
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Threading;
 
 namespace bratarex
@@ -19,7 +18,7 @@ namespace bratarex
 
     public event class_rapi.del_connect_device evt_connect_device
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_connect_device sdConnectDevice = connectDeviceHandler;
         class_rapi.del_connect_device comparand;
@@ -32,7 +31,7 @@ namespace bratarex
         while ((object) sdConnectDevice != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_connect_device sdConnectDevice = connectDeviceHandler;
         class_rapi.del_connect_device comparand;
@@ -48,7 +47,7 @@ namespace bratarex
 
     public event class_rapi.del_disconnect_device evt_disconnect_device
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_disconnect_device disconnectDevice = disconnectDeviceHandler;
         class_rapi.del_disconnect_device comparand;
@@ -61,7 +60,7 @@ namespace bratarex
         while ((object) disconnectDevice != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_disconnect_device disconnectDevice = disconnectDeviceHandler;
         class_rapi.del_disconnect_device comparand;
@@ -77,7 +76,7 @@ namespace bratarex
 
     public event class_rapi.del_active_sync_active evt_active_sync_active
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_active_sync_active asActive = activeSyncActiveHandler;
         class_rapi.del_active_sync_active comparand;
@@ -90,7 +89,7 @@ namespace bratarex
         while ((object) asActive != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_active_sync_active asActive = activeSyncActiveHandler;
         class_rapi.del_active_sync_active comparand;
@@ -106,7 +105,7 @@ namespace bratarex
 
     public event class_rapi.del_active_sync_disconnect evt_active_sync_disconnect
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_active_sync_disconnect asDisconnect = activeSyncDisconnectHandler;
         class_rapi.del_active_sync_disconnect comparand;
@@ -119,7 +118,7 @@ namespace bratarex
         while ((object) asDisconnect != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_active_sync_disconnect asDisconnect = activeSyncDisconnectHandler;
         class_rapi.del_active_sync_disconnect comparand;
@@ -135,7 +134,7 @@ namespace bratarex
 
     public event class_rapi.del_active_sync_listen evt_active_sync_listen
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_active_sync_listen asListen = activeSyncListenHandler;
         class_rapi.del_active_sync_listen comparand;
@@ -148,7 +147,7 @@ namespace bratarex
         while ((object) asListen != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_active_sync_listen asListen = activeSyncListenHandler;
         class_rapi.del_active_sync_listen comparand;
@@ -164,7 +163,7 @@ namespace bratarex
 
     public event class_rapi.del_active_sync_answer evt_active_sync_answer
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] add
+      add
       {
         class_rapi.del_active_sync_answer asAnswer = activeSyncAnswerHandler;
         class_rapi.del_active_sync_answer comparand;
@@ -177,7 +176,7 @@ namespace bratarex
         while ((object) asAnswer != (object) comparand);
       }
 
-      [MethodImpl(MethodImplOptions.NoInlining)] remove
+      remove
       {
         class_rapi.del_active_sync_answer asAnswer = activeSyncAnswerHandler;
         class_rapi.del_active_sync_answer comparand;
@@ -191,7 +190,6 @@ namespace bratarex
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public class_rapi()
     {
       rapi = new RAPI();
@@ -204,7 +202,6 @@ namespace bratarex
       ContinueRAPI = true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void delete_device_data_files(string device_drive)
     {
       if (string.IsNullOrEmpty(device_drive))
@@ -218,23 +215,21 @@ namespace bratarex
 
     protected internal bool ContinueRAPI
     {
-      [MethodImpl(MethodImplOptions.NoInlining)] get
+      get
       {
         return continueRapi;
       }
-      [MethodImpl(MethodImplOptions.NoInlining)] set
+      set
       {
         continueRapi = value;
       }
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public bool device_file_exists(string device_file_name)
     {
       return rapi.DeviceFileExists(device_file_name);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public bool get_local_file(string local_device_directory, ref List<string> device_file_name, ref List<DateTime> device_file_time, ref List<long> device_file_size, ref string output)
     {
       device_file_name.Clear();
@@ -269,7 +264,6 @@ namespace bratarex
       return true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public bool ConnectDevice(ref string output)
     {
       try
@@ -283,7 +277,6 @@ namespace bratarex
       return rapi.Connected;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void disconnect_to_device()
     {
       try
@@ -299,13 +292,11 @@ namespace bratarex
       Thread.Sleep(100);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void delete_device_file(string file_name)
     {
       rapi.DeleteDeviceFile(file_name);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public void copy_from_PC_to_device(string file_name, string local_pc_drive, string local_device_drive)
     {
       if (!rapi.Connected)
@@ -315,7 +306,6 @@ namespace bratarex
       rapi.CopyFileToDevice(local_pc_drive + "\\" + file_name, local_device_drive + "\\" + file_name, true);
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public bool copy_from_device_to_PC(string dst_file_name, string src_file_name, ref string output)
     {
       if (!rapi.Connected)
@@ -340,13 +330,11 @@ namespace bratarex
       return true;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     public bool isConnected()
     {
       return rapi.Connected;
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnRapiConnected()
     {
       if (connectDeviceHandler == null)
@@ -354,7 +342,6 @@ namespace bratarex
       connectDeviceHandler();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnRapiDisconnected()
     {
       if (disconnectDeviceHandler == null)
@@ -362,7 +349,6 @@ namespace bratarex
       disconnectDeviceHandler();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncActive()
     {
       if (activeSyncActiveHandler == null)
@@ -370,7 +356,6 @@ namespace bratarex
       activeSyncActiveHandler();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncDisconnect()
     {
       if (activeSyncDisconnectHandler == null)
@@ -378,7 +363,6 @@ namespace bratarex
       activeSyncDisconnectHandler();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncListen()
     {
       if (activeSyncListenHandler == null)
@@ -386,7 +370,6 @@ namespace bratarex
       activeSyncListenHandler();
     }
 
-    [MethodImpl(MethodImplOptions.NoInlining)]
     private void OnActiveSyncAnswer()
     {
       if (activeSyncAnswerHandler == null)

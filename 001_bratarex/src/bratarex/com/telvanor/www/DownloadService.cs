@@ -29,7 +29,6 @@ namespace bratarex.com.telvanor.www {
         
         private bool useDefaultCredentialsSetExplicitly;
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DownloadService() {
             this.Url = global::bratarex.Properties.Settings.Default.bratarex_com_telvanor_www_DownloadService;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
@@ -42,11 +41,9 @@ namespace bratarex.com.telvanor.www {
         }
         
         public new string Url {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.Url;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 if ((((this.IsLocalFileSystemWebService(base.Url) == true) 
                             && (this.useDefaultCredentialsSetExplicitly == false)) 
@@ -58,11 +55,9 @@ namespace bratarex.com.telvanor.www {
         }
         
         public new bool UseDefaultCredentials {
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get {
                 return base.UseDefaultCredentials;
             }
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
                 base.UseDefaultCredentials = value;
                 this.useDefaultCredentialsSetExplicitly = true;
@@ -91,30 +86,25 @@ namespace bratarex.com.telvanor.www {
         
         public event ConfirmMessageDisplayCompletedEventHandler ConfirmMessageDisplayCompleted;
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServerUrls2_RegZip", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ServerUrl2[] GetServerUrls2_RegZip() {
             object[] results = this.Invoke("GetServerUrls2_RegZip", new object[0]);
             return ((ServerUrl2[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetServerUrls2_RegZip(System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GetServerUrls2_RegZip", new object[0], callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServerUrl2[] EndGetServerUrls2_RegZip(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
             return ((ServerUrl2[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerUrls2_RegZipAsync() {
             this.GetServerUrls2_RegZipAsync(null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerUrls2_RegZipAsync(object userState) {
             if ((this.GetServerUrls2_RegZipOperationCompleted == null)) {
                 this.GetServerUrls2_RegZipOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetServerUrls2_RegZipOperationCompleted);
@@ -122,7 +112,6 @@ namespace bratarex.com.telvanor.www {
             this.InvokeAsync("GetServerUrls2_RegZip", new object[0], this.GetServerUrls2_RegZipOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetServerUrls2_RegZipOperationCompleted(object arg) {
             if ((this.GetServerUrls2_RegZipCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -130,7 +119,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetFileUrls_DataDownloader_91", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool GetFileUrls_DataDownloader_91(string user_id, string pass, string device_id, string version, int download_options, ref string output_text, ref data_file_type[] new_data_file_array, ref string uniqueKey, ref string licenseFullUrl) {
             object[] results = this.Invoke("GetFileUrls_DataDownloader_91", new object[] {
@@ -150,7 +138,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetFileUrls_DataDownloader_91(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GetFileUrls_DataDownloader_91", new object[] {
                         user_id,
@@ -164,7 +151,6 @@ namespace bratarex.com.telvanor.www {
                         licenseFullUrl}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndGetFileUrls_DataDownloader_91(System.IAsyncResult asyncResult, out string output_text, out data_file_type[] new_data_file_array, out string uniqueKey, out string licenseFullUrl) {
             object[] results = this.EndInvoke(asyncResult);
             output_text = ((string)(results[1]));
@@ -174,12 +160,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFileUrls_DataDownloader_91Async(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl) {
             this.GetFileUrls_DataDownloader_91Async(user_id, pass, device_id, version, download_options, output_text, new_data_file_array, uniqueKey, licenseFullUrl, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetFileUrls_DataDownloader_91Async(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl, object userState) {
             if ((this.GetFileUrls_DataDownloader_91OperationCompleted == null)) {
                 this.GetFileUrls_DataDownloader_91OperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetFileUrls_DataDownloader_91OperationCompleted);
@@ -196,7 +180,6 @@ namespace bratarex.com.telvanor.www {
                         licenseFullUrl}, this.GetFileUrls_DataDownloader_91OperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetFileUrls_DataDownloader_91OperationCompleted(object arg) {
             if ((this.GetFileUrls_DataDownloader_91Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -204,7 +187,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetRegZipFileUrls_DataDownloader_91", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool GetRegZipFileUrls_DataDownloader_91(string user_id, string pass, string device_id, string version, int download_options, ref string output_text, ref data_file_type[] new_data_file_array, ref string uniqueKey, ref string licenseFullUrl) {
             object[] results = this.Invoke("GetRegZipFileUrls_DataDownloader_91", new object[] {
@@ -224,7 +206,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetRegZipFileUrls_DataDownloader_91(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GetRegZipFileUrls_DataDownloader_91", new object[] {
                         user_id,
@@ -238,7 +219,6 @@ namespace bratarex.com.telvanor.www {
                         licenseFullUrl}, callback, asyncState);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndGetRegZipFileUrls_DataDownloader_91(System.IAsyncResult asyncResult, out string output_text, out data_file_type[] new_data_file_array, out string uniqueKey, out string licenseFullUrl) {
             object[] results = this.EndInvoke(asyncResult);
             output_text = ((string)(results[1]));
@@ -248,12 +228,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetRegZipFileUrls_DataDownloader_91Async(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl) {
             this.GetRegZipFileUrls_DataDownloader_91Async(user_id, pass, device_id, version, download_options, output_text, new_data_file_array, uniqueKey, licenseFullUrl, null);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetRegZipFileUrls_DataDownloader_91Async(string user_id, string pass, string device_id, string version, int download_options, string output_text, data_file_type[] new_data_file_array, string uniqueKey, string licenseFullUrl, object userState) {
             if ((this.GetRegZipFileUrls_DataDownloader_91OperationCompleted == null)) {
                 this.GetRegZipFileUrls_DataDownloader_91OperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetRegZipFileUrls_DataDownloader_91OperationCompleted);
@@ -270,7 +248,6 @@ namespace bratarex.com.telvanor.www {
                         licenseFullUrl}, this.GetRegZipFileUrls_DataDownloader_91OperationCompleted, userState);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetRegZipFileUrls_DataDownloader_91OperationCompleted(object arg) {
             if ((this.GetRegZipFileUrls_DataDownloader_91Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -278,30 +255,25 @@ namespace bratarex.com.telvanor.www {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetServerUrls2", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public ServerUrl2[] GetServerUrls2() {
             object[] results = this.Invoke("GetServerUrls2", new object[0]);
             return ((ServerUrl2[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetServerUrls2(System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GetServerUrls2", new object[0], callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ServerUrl2[] EndGetServerUrls2(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
             return ((ServerUrl2[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerUrls2Async() {
             this.GetServerUrls2Async(null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetServerUrls2Async(object userState) {
             if ((this.GetServerUrls2OperationCompleted == null)) {
                 this.GetServerUrls2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetServerUrls2OperationCompleted);
@@ -309,7 +281,6 @@ namespace bratarex.com.telvanor.www {
             this.InvokeAsync("GetServerUrls2", new object[0], this.GetServerUrls2OperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetServerUrls2OperationCompleted(object arg) {
             if ((this.GetServerUrls2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -317,7 +288,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/get_data_file80_sync", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool get_data_file80_sync(string user_id, string pass, string device_id, int download_options, ref string output_text, ref data_file_type[] new_data_file_array, ref int number, ref string uniqueKey) {
             object[] results = this.Invoke("get_data_file80_sync", new object[] {
@@ -336,7 +306,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult Beginget_data_file80_sync(string user_id, string pass, string device_id, int download_options, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("get_data_file80_sync", new object[] {
                         user_id,
@@ -349,7 +318,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Endget_data_file80_sync(System.IAsyncResult asyncResult, out string output_text, out data_file_type[] new_data_file_array, out int number, out string uniqueKey) {
             object[] results = this.EndInvoke(asyncResult);
             output_text = ((string)(results[1]));
@@ -359,12 +327,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_syncAsync(string user_id, string pass, string device_id, int download_options, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey) {
             this.get_data_file80_syncAsync(user_id, pass, device_id, download_options, output_text, new_data_file_array, number, uniqueKey, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_syncAsync(string user_id, string pass, string device_id, int download_options, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, object userState) {
             if ((this.get_data_file80_syncOperationCompleted == null)) {
                 this.get_data_file80_syncOperationCompleted = new System.Threading.SendOrPostCallback(this.Onget_data_file80_syncOperationCompleted);
@@ -380,7 +346,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, this.get_data_file80_syncOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Onget_data_file80_syncOperationCompleted(object arg) {
             if ((this.get_data_file80_syncCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -388,7 +353,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/get_data_file80_zip_sync", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool get_data_file80_zip_sync(string user_id, string pass, string device_id, ref string output_text, ref data_file_type[] new_data_file_array, ref int number, ref string uniqueKey) {
             object[] results = this.Invoke("get_data_file80_zip_sync", new object[] {
@@ -406,7 +370,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult Beginget_data_file80_zip_sync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("get_data_file80_zip_sync", new object[] {
                         user_id,
@@ -418,7 +381,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Endget_data_file80_zip_sync(System.IAsyncResult asyncResult, out string output_text, out data_file_type[] new_data_file_array, out int number, out string uniqueKey) {
             object[] results = this.EndInvoke(asyncResult);
             output_text = ((string)(results[1]));
@@ -428,12 +390,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_zip_syncAsync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey) {
             this.get_data_file80_zip_syncAsync(user_id, pass, device_id, output_text, new_data_file_array, number, uniqueKey, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_zip_syncAsync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, object userState) {
             if ((this.get_data_file80_zip_syncOperationCompleted == null)) {
                 this.get_data_file80_zip_syncOperationCompleted = new System.Threading.SendOrPostCallback(this.Onget_data_file80_zip_syncOperationCompleted);
@@ -448,7 +408,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, this.get_data_file80_zip_syncOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Onget_data_file80_zip_syncOperationCompleted(object arg) {
             if ((this.get_data_file80_zip_syncCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -456,7 +415,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/get_data_file80_webdownload_sync", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool get_data_file80_webdownload_sync(string user_id, string pass, string device_id, ref string output_text, ref data_file_type[] new_data_file_array, ref int number, ref string uniqueKey) {
             object[] results = this.Invoke("get_data_file80_webdownload_sync", new object[] {
@@ -474,7 +432,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult Beginget_data_file80_webdownload_sync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("get_data_file80_webdownload_sync", new object[] {
                         user_id,
@@ -486,7 +443,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool Endget_data_file80_webdownload_sync(System.IAsyncResult asyncResult, out string output_text, out data_file_type[] new_data_file_array, out int number, out string uniqueKey) {
             object[] results = this.EndInvoke(asyncResult);
             output_text = ((string)(results[1]));
@@ -496,12 +452,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_webdownload_syncAsync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey) {
             this.get_data_file80_webdownload_syncAsync(user_id, pass, device_id, output_text, new_data_file_array, number, uniqueKey, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void get_data_file80_webdownload_syncAsync(string user_id, string pass, string device_id, string output_text, data_file_type[] new_data_file_array, int number, string uniqueKey, object userState) {
             if ((this.get_data_file80_webdownload_syncOperationCompleted == null)) {
                 this.get_data_file80_webdownload_syncOperationCompleted = new System.Threading.SendOrPostCallback(this.Onget_data_file80_webdownload_syncOperationCompleted);
@@ -516,7 +470,6 @@ namespace bratarex.com.telvanor.www {
                         uniqueKey}, this.get_data_file80_webdownload_syncOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Onget_data_file80_webdownload_syncOperationCompleted(object arg) {
             if ((this.get_data_file80_webdownload_syncCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -524,7 +477,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckAndUpdateFbaScanLicense", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool CheckAndUpdateFbaScanLicense(string userID, string pass, string oldDeviceLicense, string newDeviceLicense, out string errMsg, out bool isDeviceUpdated) {
             object[] results = this.Invoke("CheckAndUpdateFbaScanLicense", new object[] {
@@ -537,7 +489,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginCheckAndUpdateFbaScanLicense(string userID, string pass, string oldDeviceLicense, string newDeviceLicense, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("CheckAndUpdateFbaScanLicense", new object[] {
                         userID,
@@ -546,7 +497,6 @@ namespace bratarex.com.telvanor.www {
                         newDeviceLicense}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndCheckAndUpdateFbaScanLicense(System.IAsyncResult asyncResult, out string errMsg, out bool isDeviceUpdated) {
             object[] results = this.EndInvoke(asyncResult);
             errMsg = ((string)(results[1]));
@@ -554,12 +504,10 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CheckAndUpdateFbaScanLicenseAsync(string userID, string pass, string oldDeviceLicense, string newDeviceLicense) {
             this.CheckAndUpdateFbaScanLicenseAsync(userID, pass, oldDeviceLicense, newDeviceLicense, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void CheckAndUpdateFbaScanLicenseAsync(string userID, string pass, string oldDeviceLicense, string newDeviceLicense, object userState) {
             if ((this.CheckAndUpdateFbaScanLicenseOperationCompleted == null)) {
                 this.CheckAndUpdateFbaScanLicenseOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckAndUpdateFbaScanLicenseOperationCompleted);
@@ -571,7 +519,6 @@ namespace bratarex.com.telvanor.www {
                         newDeviceLicense}, this.CheckAndUpdateFbaScanLicenseOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCheckAndUpdateFbaScanLicenseOperationCompleted(object arg) {
             if ((this.CheckAndUpdateFbaScanLicenseCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -579,7 +526,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/AuthenticateDownload", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public bool AuthenticateDownload(string userId, string pass, string deviceId, ref string output) {
             object[] results = this.Invoke("AuthenticateDownload", new object[] {
@@ -591,7 +537,6 @@ namespace bratarex.com.telvanor.www {
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginAuthenticateDownload(string userId, string pass, string deviceId, string output, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("AuthenticateDownload", new object[] {
                         userId,
@@ -600,19 +545,16 @@ namespace bratarex.com.telvanor.www {
                         output}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool EndAuthenticateDownload(System.IAsyncResult asyncResult, out string output) {
             object[] results = this.EndInvoke(asyncResult);
             output = ((string)(results[1]));
             return ((bool)(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AuthenticateDownloadAsync(string userId, string pass, string deviceId, string output) {
             this.AuthenticateDownloadAsync(userId, pass, deviceId, output, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void AuthenticateDownloadAsync(string userId, string pass, string deviceId, string output, object userState) {
             if ((this.AuthenticateDownloadOperationCompleted == null)) {
                 this.AuthenticateDownloadOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAuthenticateDownloadOperationCompleted);
@@ -624,7 +566,6 @@ namespace bratarex.com.telvanor.www {
                         output}, this.AuthenticateDownloadOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnAuthenticateDownloadOperationCompleted(object arg) {
             if ((this.AuthenticateDownloadCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -632,7 +573,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetAppMessagesToDisplay", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public AppMessage[] GetAppMessagesToDisplay(string astUserId, AppMessageType appMsgType) {
             object[] results = this.Invoke("GetAppMessagesToDisplay", new object[] {
@@ -641,25 +581,21 @@ namespace bratarex.com.telvanor.www {
             return ((AppMessage[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginGetAppMessagesToDisplay(string astUserId, AppMessageType appMsgType, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("GetAppMessagesToDisplay", new object[] {
                         astUserId,
                         appMsgType}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public AppMessage[] EndGetAppMessagesToDisplay(System.IAsyncResult asyncResult) {
             object[] results = this.EndInvoke(asyncResult);
             return ((AppMessage[])(results[0]));
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetAppMessagesToDisplayAsync(string astUserId, AppMessageType appMsgType) {
             this.GetAppMessagesToDisplayAsync(astUserId, appMsgType, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetAppMessagesToDisplayAsync(string astUserId, AppMessageType appMsgType, object userState) {
             if ((this.GetAppMessagesToDisplayOperationCompleted == null)) {
                 this.GetAppMessagesToDisplayOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetAppMessagesToDisplayOperationCompleted);
@@ -669,7 +605,6 @@ namespace bratarex.com.telvanor.www {
                         appMsgType}, this.GetAppMessagesToDisplayOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnGetAppMessagesToDisplayOperationCompleted(object arg) {
             if ((this.GetAppMessagesToDisplayCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -677,7 +612,6 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ConfirmMessageDisplay", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public void ConfirmMessageDisplay(string astUserId, int appMessageId, bool isHiddenForFuture) {
             this.Invoke("ConfirmMessageDisplay", new object[] {
@@ -686,7 +620,6 @@ namespace bratarex.com.telvanor.www {
                         isHiddenForFuture});
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.IAsyncResult BeginConfirmMessageDisplay(string astUserId, int appMessageId, bool isHiddenForFuture, System.AsyncCallback callback, object asyncState) {
             return this.BeginInvoke("ConfirmMessageDisplay", new object[] {
                         astUserId,
@@ -694,17 +627,14 @@ namespace bratarex.com.telvanor.www {
                         isHiddenForFuture}, callback, asyncState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void EndConfirmMessageDisplay(System.IAsyncResult asyncResult) {
             this.EndInvoke(asyncResult);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConfirmMessageDisplayAsync(string astUserId, int appMessageId, bool isHiddenForFuture) {
             this.ConfirmMessageDisplayAsync(astUserId, appMessageId, isHiddenForFuture, null);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ConfirmMessageDisplayAsync(string astUserId, int appMessageId, bool isHiddenForFuture, object userState) {
             if ((this.ConfirmMessageDisplayOperationCompleted == null)) {
                 this.ConfirmMessageDisplayOperationCompleted = new System.Threading.SendOrPostCallback(this.OnConfirmMessageDisplayOperationCompleted);
@@ -715,7 +645,6 @@ namespace bratarex.com.telvanor.www {
                         isHiddenForFuture}, this.ConfirmMessageDisplayOperationCompleted, userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnConfirmMessageDisplayOperationCompleted(object arg) {
             if ((this.ConfirmMessageDisplayCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -723,12 +652,10 @@ namespace bratarex.com.telvanor.www {
             }
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 
                         || (url == string.Empty))) {
