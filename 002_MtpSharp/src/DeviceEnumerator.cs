@@ -21,8 +21,7 @@ namespace MtpSharp
 			{
 				// Every read of Current wraps currentDevicePtr in a fresh Device. Repeated reads
 				// yield distinct objects over one handle.
-				var retVal = new Device(this.currentDevicePtr);
-				return retVal;
+				return new Device(this.currentDevicePtr);
 			}
 
 		}

@@ -22,29 +22,25 @@ namespace MtpSharp
         [return: MarshalAs(UnmanagedType.U1)]
         public bool isFolder()
         {
-            var retVal = this.folder;
-            return retVal;
+            return this.folder;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool isReadOnly()
         {
-            var retVal = this.@readonly;
-            return retVal;
+            return this.@readonly;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool isDataFile()
         {
-            var retVal = this.datafile;
-            return retVal;
+            return this.datafile;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public bool isAudioFile()
         {
-            var retVal = this.audiofile;
-            return retVal;
+            return this.audiofile;
         }
 
 
@@ -55,8 +51,7 @@ namespace MtpSharp
 
         public virtual string ToString()
         {
-            var retVal = this.Name;
-            return retVal;
+            return this.Name;
         }
 
 		/// <summary>

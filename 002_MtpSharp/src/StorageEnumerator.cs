@@ -21,8 +21,7 @@ namespace MtpSharp
             {
                 // Each read of Current builds a new Storage over the same pointer, so two reads
                 // give two separate wrappers sharing one native handle.
-                var retVal = new Storage(this.currentStoragePtr);
-                return retVal;
+                return new Storage(this.currentStoragePtr);
             }
 
         }

@@ -18,14 +18,14 @@ namespace AppUpdate
       updateInfo.isAvailable = true;
       updateInfo.title = "";
       updateInfo.description = "";
-      XmlTextReader xmlTextReader = (XmlTextReader) null;
+      XmlTextReader xmlTextReader = null;
       try
       {
         xmlTextReader = new XmlTextReader(bratarex.Properties.Settings.Default.UpdateFeedUrl);
         xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
         xmlTextReader.MoveToContent();
         string str = "";
-        Version version = (Version) null;
+        Version version = null;
         string apph = "";
         string apphi = "";
         if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "appinfo")
@@ -93,8 +93,8 @@ namespace AppUpdate
     {
       Interop.Status.FlagLabelPair result = new Interop.Status.FlagLabelPair();
       result.flagValue = true;
-      WebResponse webResponse = (WebResponse) null;
-      FileStream fileStream = (FileStream) null;
+      WebResponse webResponse = null;
+      FileStream fileStream = null;
       try
       {
         WebRequest webRequest = WebRequest.Create(updateInfo.title);
@@ -148,9 +148,7 @@ namespace AppUpdate
           }
           if (File.Exists(installerPath))
           {
-            string randomFileName = Path.GetRandomFileName();
-            string str = randomFileName.Replace('.', '_') + ".msi";
-            installerPath = Path.Combine(Path.GetTempPath(), str);
+            installerPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName().Replace('.', '_') + ".msi");
           }
         }
         if (webResponse != null)
@@ -161,7 +159,7 @@ namespace AppUpdate
           fileStream = new FileStream(installerPath, FileMode.CreateNew);
           while (length2 == 0 || num < length2)
           {
-            int count = 8192;
+            int count = buffer.Length;
             if (length2 != 0 && num + count > length2)
               count = length2 - num;
             if (responseStream != null)
@@ -202,10 +200,6 @@ namespace AppUpdate
         result.flagValue = false;
       }
       return result.flagValue;
-    }
-
-    public UpdateChecker()
-    {
     }
 
     public delegate void UrlCallback(string url);

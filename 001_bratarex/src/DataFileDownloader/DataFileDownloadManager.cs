@@ -272,10 +272,9 @@ namespace DataFileDownloader
             // step later sends every file found there.
             EmptyDirectory(new DirectoryInfo(dataFolder));
             this.destination = destination;
-            BackgroundWorker backgroundWorker = new BackgroundWorker();
-            backgroundWorker.WorkerSupportsCancellation = true;
-            backgroundWorker.WorkerReportsProgress = true;
-            this.accountWorker = backgroundWorker;
+            this.accountWorker = new BackgroundWorker();
+            this.accountWorker.WorkerSupportsCancellation = true;
+            this.accountWorker.WorkerReportsProgress = true;
             this.statusMessage("Getting account information.  Please wait...");
 
             // With manual input, no device is read and no worker runs. The download starts on the
@@ -881,8 +880,7 @@ namespace DataFileDownloader
                             "data");
                     }
 
-                    var now2 = DateTime.Now;
-                    var timeSpan = now2 - now;
+                    var timeSpan = DateTime.Now - now;
                     copiedSize += array[k].Length;
                     // This is average throughput since the copy loop began, not the rate of the
                     // last file. For example, 6,000,000 bytes copied in 3,000 ms gives 1000 *

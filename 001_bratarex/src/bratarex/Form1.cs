@@ -451,8 +451,7 @@ namespace bratarex
 		{
 			RestoreUserSettings();
 
-            string cap = string.Empty;
-            this.Text += cap + " v " + Assembly.GetExecutingAssembly().GetName().Version.Major + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor + " Build: " + Assembly.GetExecutingAssembly().GetName().Version.Build + "." + Assembly.GetExecutingAssembly().GetName().Version.Revision;
+            this.Text += " v " + Assembly.GetExecutingAssembly().GetName().Version.Major + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor + " Build: " + Assembly.GetExecutingAssembly().GetName().Version.Build + "." + Assembly.GetExecutingAssembly().GetName().Version.Revision;
 
             // FirstRun counts how many times the notice has been shown. It appears on the first
             // three launches and the count is saved each time. A value that is not an integer
@@ -469,10 +468,7 @@ namespace bratarex
                 sb.Append("You need to use LANDED price (Listing Price + Shipping Cost) to scout reliably.");
                 sb.Append("This new PC Downloader will download LANDED price.");
                 sb.Append("Please make sure Menu -> Program Settings ->  'Use Landed Price' is UNCHECKED. This setting is now redundant, and must be unchecked, or otherwise it will display the WRONG landed price.");
-                string txt = sb.ToString();
-                string cap2 = "!!!!!!PLEASE READ FIRST!!!!!!";
-                MessageBoxButtons btns = MessageBoxButtons.OK;
-                MessageBox.Show(txt, cap2, btns);
+                MessageBox.Show(sb.ToString(), "!!!!!!PLEASE READ FIRST!!!!!!", MessageBoxButtons.OK);
             }
         }
         private void RestoreUserSettings()
@@ -546,9 +542,7 @@ namespace bratarex
 
         private void mnuAbout_Click(object sender, System.EventArgs e)
 		{
-			string cap = String.Empty;
 			TopMostMessageBox.Show( "Data Downloader " 
-				+ cap 
 				+ "Version: " 
 				+ Assembly.GetExecutingAssembly().GetName().Version.Major 
 				+ "." 
@@ -1179,11 +1173,9 @@ namespace bratarex
 			openFileDialog1.FilterIndex = 1 ;
 			openFileDialog1.Multiselect = true ;
 
-			OpenFileDialog userFile = openFileDialog1;
-
-			if( userFile.ShowDialog() == DialogResult.OK )
+			if( openFileDialog1.ShowDialog() == DialogResult.OK )
 			{
-				string selectFile = userFile.FileName;
+				string selectFile = openFileDialog1.FileName;
 				StreamReader sr = new StreamReader( selectFile );
 				try
 				{
@@ -1198,7 +1190,7 @@ namespace bratarex
 				{
 					if (sr != null)
 					{
-						((IDisposable)sr).Dispose();
+						sr.Dispose();
 					}
 				}
 				SaveUserSettings();

@@ -25,7 +25,7 @@ namespace bratarex
         do
         {
           comparand = sdConnectDevice;
-          class_rapi.del_connect_device sdConnectDevice1 = (class_rapi.del_connect_device) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_connect_device sdConnectDevice1 = (class_rapi.del_connect_device) Delegate.Combine(comparand, value);
           sdConnectDevice = Interlocked.CompareExchange<class_rapi.del_connect_device>(ref connectDeviceHandler, sdConnectDevice1, comparand);
         }
         while ((object) sdConnectDevice != (object) comparand);
@@ -38,7 +38,7 @@ namespace bratarex
         do
         {
           comparand = sdConnectDevice;
-          class_rapi.del_connect_device sdConnectDevice1 = (class_rapi.del_connect_device) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_connect_device sdConnectDevice1 = (class_rapi.del_connect_device) Delegate.Remove(comparand, value);
           sdConnectDevice = Interlocked.CompareExchange<class_rapi.del_connect_device>(ref connectDeviceHandler, sdConnectDevice1, comparand);
         }
         while ((object) sdConnectDevice != (object) comparand);
@@ -54,7 +54,7 @@ namespace bratarex
         do
         {
           comparand = disconnectDevice;
-          class_rapi.del_disconnect_device disconnectDevice1 = (class_rapi.del_disconnect_device) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_disconnect_device disconnectDevice1 = (class_rapi.del_disconnect_device) Delegate.Combine(comparand, value);
           disconnectDevice = Interlocked.CompareExchange<class_rapi.del_disconnect_device>(ref disconnectDeviceHandler, disconnectDevice1, comparand);
         }
         while ((object) disconnectDevice != (object) comparand);
@@ -67,7 +67,7 @@ namespace bratarex
         do
         {
           comparand = disconnectDevice;
-          class_rapi.del_disconnect_device disconnectDevice1 = (class_rapi.del_disconnect_device) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_disconnect_device disconnectDevice1 = (class_rapi.del_disconnect_device) Delegate.Remove(comparand, value);
           disconnectDevice = Interlocked.CompareExchange<class_rapi.del_disconnect_device>(ref disconnectDeviceHandler, disconnectDevice1, comparand);
         }
         while ((object) disconnectDevice != (object) comparand);
@@ -83,7 +83,7 @@ namespace bratarex
         do
         {
           comparand = asActive;
-          class_rapi.del_active_sync_active asActive1 = (class_rapi.del_active_sync_active) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_active asActive1 = (class_rapi.del_active_sync_active) Delegate.Combine(comparand, value);
           asActive = Interlocked.CompareExchange<class_rapi.del_active_sync_active>(ref activeSyncActiveHandler, asActive1, comparand);
         }
         while ((object) asActive != (object) comparand);
@@ -96,7 +96,7 @@ namespace bratarex
         do
         {
           comparand = asActive;
-          class_rapi.del_active_sync_active asActive1 = (class_rapi.del_active_sync_active) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_active asActive1 = (class_rapi.del_active_sync_active) Delegate.Remove(comparand, value);
           asActive = Interlocked.CompareExchange<class_rapi.del_active_sync_active>(ref activeSyncActiveHandler, asActive1, comparand);
         }
         while ((object) asActive != (object) comparand);
@@ -112,7 +112,7 @@ namespace bratarex
         do
         {
           comparand = asDisconnect;
-          class_rapi.del_active_sync_disconnect asDisconnect1 = (class_rapi.del_active_sync_disconnect) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_disconnect asDisconnect1 = (class_rapi.del_active_sync_disconnect) Delegate.Combine(comparand, value);
           asDisconnect = Interlocked.CompareExchange<class_rapi.del_active_sync_disconnect>(ref activeSyncDisconnectHandler, asDisconnect1, comparand);
         }
         while ((object) asDisconnect != (object) comparand);
@@ -125,7 +125,7 @@ namespace bratarex
         do
         {
           comparand = asDisconnect;
-          class_rapi.del_active_sync_disconnect asDisconnect1 = (class_rapi.del_active_sync_disconnect) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_disconnect asDisconnect1 = (class_rapi.del_active_sync_disconnect) Delegate.Remove(comparand, value);
           asDisconnect = Interlocked.CompareExchange<class_rapi.del_active_sync_disconnect>(ref activeSyncDisconnectHandler, asDisconnect1, comparand);
         }
         while ((object) asDisconnect != (object) comparand);
@@ -141,7 +141,7 @@ namespace bratarex
         do
         {
           comparand = asListen;
-          class_rapi.del_active_sync_listen asListen1 = (class_rapi.del_active_sync_listen) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_listen asListen1 = (class_rapi.del_active_sync_listen) Delegate.Combine(comparand, value);
           asListen = Interlocked.CompareExchange<class_rapi.del_active_sync_listen>(ref activeSyncListenHandler, asListen1, comparand);
         }
         while ((object) asListen != (object) comparand);
@@ -154,7 +154,7 @@ namespace bratarex
         do
         {
           comparand = asListen;
-          class_rapi.del_active_sync_listen asListen1 = (class_rapi.del_active_sync_listen) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_listen asListen1 = (class_rapi.del_active_sync_listen) Delegate.Remove(comparand, value);
           asListen = Interlocked.CompareExchange<class_rapi.del_active_sync_listen>(ref activeSyncListenHandler, asListen1, comparand);
         }
         while ((object) asListen != (object) comparand);
@@ -170,7 +170,7 @@ namespace bratarex
         do
         {
           comparand = asAnswer;
-          class_rapi.del_active_sync_answer asAnswer1 = (class_rapi.del_active_sync_answer) Delegate.Combine((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_answer asAnswer1 = (class_rapi.del_active_sync_answer) Delegate.Combine(comparand, value);
           asAnswer = Interlocked.CompareExchange<class_rapi.del_active_sync_answer>(ref activeSyncAnswerHandler, asAnswer1, comparand);
         }
         while ((object) asAnswer != (object) comparand);
@@ -183,7 +183,7 @@ namespace bratarex
         do
         {
           comparand = asAnswer;
-          class_rapi.del_active_sync_answer asAnswer1 = (class_rapi.del_active_sync_answer) Delegate.Remove((Delegate) comparand, (Delegate) value);
+          class_rapi.del_active_sync_answer asAnswer1 = (class_rapi.del_active_sync_answer) Delegate.Remove(comparand, value);
           asAnswer = Interlocked.CompareExchange<class_rapi.del_active_sync_answer>(ref activeSyncAnswerHandler, asAnswer1, comparand);
         }
         while ((object) asAnswer != (object) comparand);
