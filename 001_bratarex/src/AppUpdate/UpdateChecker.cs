@@ -24,32 +24,32 @@ namespace AppUpdate
         xmlTextReader = new XmlTextReader(bratarex.Properties.Settings.Default.UpdateFeedUrl);
         xmlTextReader.DtdProcessing = DtdProcessing.Ignore;
         xmlTextReader.MoveToContent();
-        string str = "";
+        string elementName = "";
         Version version = null;
-        string apph = "";
-        string apphi = "";
+        string url = "";
+        string installer = "";
         if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "appinfo")
         {
           while (xmlTextReader.Read())
           {
             if (xmlTextReader.NodeType == XmlNodeType.Element)
             {
-              str = xmlTextReader.Name;
+              elementName = xmlTextReader.Name;
             }
             else
             {
               if (xmlTextReader.NodeType == XmlNodeType.Text && xmlTextReader.HasValue)
               {
-                switch (str)
+                switch (elementName)
                 {
                   case "version":
                     version = new Version(xmlTextReader.Value);
                     continue;
                   case "installer":
-                    apphi = xmlTextReader.Value;
+                    installer = xmlTextReader.Value;
                     continue;
                   case "url":
-                    apph = xmlTextReader.Value;
+                    url = xmlTextReader.Value;
                     continue;
                   default:
                     continue;
@@ -61,8 +61,8 @@ namespace AppUpdate
         xmlTextReader.Close();
         updateInfo.isAvailable = false;
         updateInfo.version = version;
-        updateInfo.description = apph;
-        updateInfo.title = apphi;
+        updateInfo.description = url;
+        updateInfo.title = installer;
       }
       catch (Exception ex)
       {
@@ -99,31 +99,31 @@ namespace AppUpdate
       {
         WebRequest webRequest = WebRequest.Create(updateInfo.title);
         webResponse = webRequest.GetResponse();
-        string path2 = "";
-        int length2 = 0;
+        string fileName = "";
+        int contentLength = 0;
         if (webResponse != null)
         {
           for (int index = 0; index < webResponse.Headers.Count; ++index)
           {
             try
             {
-              string str = webResponse.Headers.Get(index);
-              string lower = webResponse.Headers.GetKey(index).ToLower();
-              switch (lower)
+              string headerValue = webResponse.Headers.Get(index);
+              string headerName = webResponse.Headers.GetKey(index).ToLower();
+              switch (headerName)
               {
                 case "content-length":
-                  length2 = Convert.ToInt32(str);
+                  contentLength = Convert.ToInt32(headerValue);
                   break;
                 case "content-disposition":
-                  string[] strArray = str.Split(';');
-                  foreach (string s in strArray)
+                  string[] parameters = headerValue.Split(';');
+                  foreach (string s in parameters)
                   {
-                    string[] strArray2 = s.Split('=');
-                    if (strArray2.Length == 2 && strArray2[0].Trim().ToLower() == "filename")
+                    string[] nameValue = s.Split('=');
+                    if (nameValue.Length == 2 && nameValue[0].Trim().ToLower() == "filename")
                     {
-                      char[] chArray = new char[2] {' ', '"'};
+                      char[] quoteChars = new char[2] {' ', '"'};
                       // Only the file name is kept, so the installer stays in the temp folder.
-                      path2 = Path.GetFileName(strArray2[1].Trim(chArray).Replace('\\', '/'));
+                      fileName = Path.GetFileName(nameValue[1].Trim(quoteChars).Replace('\\', '/'));
                     }
                   }
                   break;
@@ -134,9 +134,9 @@ namespace AppUpdate
             }
           }
         }
-        if (path2.Length == 0)
-          path2 = "setup.msi";
-        installerPath = Path.Combine(Path.GetTempPath(), path2);
+        if (fileName.Length == 0)
+          fileName = "setup.msi";
+        installerPath = Path.Combine(Path.GetTempPath(), fileName);
         if (File.Exists(installerPath))
         {
           try
@@ -154,21 +154,21 @@ namespace AppUpdate
         if (webResponse != null)
         {
           Stream responseStream = webResponse.GetResponseStream();
-          int num = 0;
+          int received = 0;
           byte[] buffer = new byte[8192];
           fileStream = new FileStream(installerPath, FileMode.CreateNew);
-          while (length2 == 0 || num < length2)
+          while (contentLength == 0 || received < contentLength)
           {
             int count = buffer.Length;
-            if (length2 != 0 && num + count > length2)
-              count = length2 - num;
+            if (contentLength != 0 && received + count > contentLength)
+              count = contentLength - received;
             if (responseStream != null)
             {
-              int length1 = responseStream.Read(buffer, 0, count);
-              if (length1 > 0)
+              int read = responseStream.Read(buffer, 0, count);
+              if (read > 0)
               {
-                fileStream.Write(buffer, 0, length1);
-                num += length1;
+                fileStream.Write(buffer, 0, read);
+                received += read;
               }
               else
                 break;

@@ -572,7 +572,7 @@ namespace DataFileDownloader
 
         private static string FindSdCard()
         {
-            var text = "Can not locate a suitable SD card. ";
+            var message = "Can not locate a suitable SD card. ";
             var drives = DriveInfo.GetDrives();
 
             foreach (var driveInfo in drives)
@@ -610,7 +610,7 @@ namespace DataFileDownloader
                         continue;
                     }
 
-                    text =
+                    message =
                         "SD card " +
                         smallDrive.Name +
                         " is too small.  Your PDA only accepts 1 or 2GB card.";
@@ -620,7 +620,7 @@ namespace DataFileDownloader
                 }
             }
 
-            throw new DriveNotFoundException(text);
+            throw new DriveNotFoundException(message);
         }
 
         internal void AddCopyProgressHandler(
@@ -666,7 +666,7 @@ namespace DataFileDownloader
             DoWorkEventArgs e)
         {
             var directoryInfo = new DirectoryInfo(dataFolder);
-            var array = directoryInfo.GetFiles("*.*");
+            var dataFiles = directoryInfo.GetFiles("*.*");
 
             var result =
                 new Interop.Status.FlagLabelPair
@@ -681,7 +681,7 @@ namespace DataFileDownloader
             // keeps its success text unless a step fails.
             while (true)
             {
-                string text = null;
+                string cardDataFolder = null;
 
                 // For SD and USB mass storage, the data folder on the card is emptied of files, or
                 // created, before any copy is made.
@@ -690,12 +690,12 @@ namespace DataFileDownloader
                 {
                     try
                     {
-                        text =
+                        cardDataFolder =
                             System.IO.Path.Combine(this.sdCardLocation, "data");
 
-                        if (Directory.Exists(text))
+                        if (Directory.Exists(cardDataFolder))
                         {
-                            var files = Directory.GetFiles(text);
+                            var files = Directory.GetFiles(cardDataFolder);
 
                             foreach (var path in files)
                             {
@@ -704,7 +704,7 @@ namespace DataFileDownloader
                         }
                         else
                         {
-                            Directory.CreateDirectory(text);
+                            Directory.CreateDirectory(cardDataFolder);
                         }
                     }
                     catch (Exception prepareException)
@@ -784,7 +784,7 @@ namespace DataFileDownloader
                 }
 
                 long copiedSize = 0;
-                long length = array.Sum(x => x.Length);
+                long bytesLeft = dataFiles.Sum(x => x.Length);
 
                 var timerWorker =
                     new BackgroundWorker();
@@ -793,12 +793,12 @@ namespace DataFileDownloader
 
                 // Elapsed time for the throughput figure is measured from here, after the
                 // destination has been prepared.
-                var now = DateTime.Now;
+                var copyStart = DateTime.Now;
                 var restart = false;
 
-                for (var k = 0; k < array.Length; k++)
+                for (var k = 0; k < dataFiles.Length; k++)
                 {
-                    this.copyProgress(k + 1, array.Length, array[k].Name);
+                    this.copyProgress(k + 1, dataFiles.Length, dataFiles[k].Name);
 
                     if (this.destination == DestinationType.SDCard ||
                         this.destination == DestinationType.AndroidUSBMassStorage)
@@ -807,8 +807,8 @@ namespace DataFileDownloader
                         {
                             // Existing files on the card are overwritten.
                             File.Copy(
-                                dataFolder + "\\" + array[k].Name,
-                                text + "\\" + array[k].Name,
+                                dataFolder + "\\" + dataFiles[k].Name,
+                                cardDataFolder + "\\" + dataFiles[k].Name,
                                 true);
                         }
                         catch (Exception copyException)
@@ -860,7 +860,7 @@ namespace DataFileDownloader
                         try
                         {
                             this.rapi.copy_from_PC_to_device(
-                                array[k].Name,
+                                dataFiles[k].Name,
                                 dataFolder,
                                 this.deviceLocation);
                         }
@@ -875,24 +875,24 @@ namespace DataFileDownloader
                     else if (this.destination == DestinationType.AndroidMTP)
                     {
                         mtpDevice.SendFileToSubfolder(
-                            array[k].Name,
+                            dataFiles[k].Name,
                             dataFolder,
                             "data");
                     }
 
-                    var timeSpan = DateTime.Now - now;
-                    copiedSize += array[k].Length;
+                    var timeSpan = DateTime.Now - copyStart;
+                    copiedSize += dataFiles[k].Length;
                     // This is average throughput since the copy loop began, not the rate of the
                     // last file. For example, 6,000,000 bytes copied in 3,000 ms gives 1000 *
                     // 6,000,000 / 3000 = 2,000,000 bytes per second. The result is a double
                     // because TotalMilliseconds is a double.
                     var bytesPerSecond =
                         1000L * copiedSize / timeSpan.TotalMilliseconds;
-                    // length is reduced only after bytesPerSecond is computed, so it now holds the
-                    // bytes still to copy. For example, 30,000,000 bytes left at 2,000,000 bytes
-                    // per second gives 15 remaining seconds.
-                    length -= array[k].Length;
-                    this.remainingSeconds = (long)(length / bytesPerSecond);
+                    // bytesLeft is reduced only after bytesPerSecond is computed, so it now holds
+                    // the bytes still to copy. For example, 30,000,000 bytes left at 2,000,000
+                    // bytes per second gives 15 remaining seconds.
+                    bytesLeft -= dataFiles[k].Length;
+                    this.remainingSeconds = (long)(bytesLeft / bytesPerSecond);
 
                     // A whole-second estimate of zero is raised to 1, so the time shown never
                     // reaches zero while files are still being copied.
@@ -1057,11 +1057,11 @@ namespace DataFileDownloader
             {
                 // Reading stops at the first empty line or at end of file, so any lines after a
                 // blank one are never uploaded. Each line is trimmed before it is added.
-                for (var text = streamReader.ReadLine();
-                     !string.IsNullOrEmpty(text);
-                     text = streamReader.ReadLine())
+                for (var line = streamReader.ReadLine();
+                     !string.IsNullOrEmpty(line);
+                     line = streamReader.ReadLine())
                 {
-                    list.Add(text.Trim());
+                    list.Add(line.Trim());
                 }
             }
 
@@ -1142,7 +1142,7 @@ namespace DataFileDownloader
                     new LiveService();
 
                 byte status;
-                string text;
+                string message;
                 var loginToken =
                     liveService.GetLoginToken(
                         this.userId,
@@ -1150,7 +1150,7 @@ namespace DataFileDownloader
                         this.GetDeviceKey(),
                         4,
                         out status,
-                        out text);
+                        out message);
 
                 // If the first token is null or allows zero requests, the request is made exactly
                 // once more with the same arguments. The second result is used whatever it is.
@@ -1163,7 +1163,7 @@ namespace DataFileDownloader
                             this.GetDeviceKey(),
                             4,
                             out status,
-                            out text);
+                            out message);
                 }
 
                 while (list != null && list.Count > 0)
@@ -1221,14 +1221,14 @@ namespace DataFileDownloader
                 fileUserId = streamReader.ReadLine();
                 filePassword = streamReader.ReadLine();
                 fileLicense = streamReader.ReadLine();
-                var text = streamReader.ReadLine();
+                var titleSearchText = streamReader.ReadLine();
 
                 // The first four lines must all be present and non-empty: user ID, password,
                 // licence and the title-search flag. A fifth line is optional and may come back
                 // null.
                 if (string.IsNullOrEmpty(fileUserId) ||
                     string.IsNullOrEmpty(filePassword) ||
-                    string.IsNullOrEmpty(fileLicense) || string.IsNullOrEmpty(text))
+                    string.IsNullOrEmpty(fileLicense) || string.IsNullOrEmpty(titleSearchText))
                 {
                     throw new FormatException(
                         "\r\n" +
@@ -1238,7 +1238,7 @@ namespace DataFileDownloader
 
                 // Only the text "true", in any letter case, turns title search on. Any other value
                 // leaves it off.
-                fileTitleSearch = string.Compare(text, "true", StringComparison.OrdinalIgnoreCase) == 0;
+                fileTitleSearch = string.Compare(titleSearchText, "true", StringComparison.OrdinalIgnoreCase) == 0;
                 fileExtra = streamReader.ReadLine();
             }
         }
@@ -1267,14 +1267,14 @@ namespace DataFileDownloader
                 return;
             }
 
-            var flag = false;
+            var signalled = false;
 
             // The wait polls in one-second slices so that cancelling accountWorker can end it. A
             // connect event or a disconnect event both release it, so isConnected is checked
             // afterwards.
-            while (!this.accountWorker.CancellationPending && !flag)
+            while (!this.accountWorker.CancellationPending && !signalled)
             {
-                flag = this.connectionEvent.WaitOne(1000);
+                signalled = this.connectionEvent.WaitOne(1000);
             }
 
             if (!this.rapi.isConnected())
@@ -1284,41 +1284,41 @@ namespace DataFileDownloader
             }
             else
             {
-                string text = null;
+                string errorMessage = null;
 
-                var text2 =
+                var priceXmlPath =
                     Environment.GetFolderPath(
                         Environment.SpecialFolder.Personal);
 
-                if (!Directory.Exists(text2))
+                if (!Directory.Exists(priceXmlPath))
                 {
-                    Directory.CreateDirectory(text2);
+                    Directory.CreateDirectory(priceXmlPath);
                 }
 
-                text2 = System.IO.Path.Combine(text2, "price.xml");
+                priceXmlPath = System.IO.Path.Combine(priceXmlPath, "price.xml");
 
                 // price.xml is copied into the user's Personal folder, not into workFolder, and
                 // this replaces any earlier copy.
                 if (!this.rapi.copy_from_device_to_PC(
-                        text2,
+                        priceXmlPath,
                         "\\Program Files\\SyvoVia\\price.xml",
-                        ref text))
+                        ref errorMessage))
                 {
                     result.flagValue = false;
-                    result.label = text;
+                    result.label = errorMessage;
                     e.Result = result;
                 }
                 else if (!this.ReadPriceXml(
-                             text2,
+                             priceXmlPath,
                              ref this.userId,
                              ref this.password,
                              ref this.license,
                              ref this.titleSearch,
                              ref this.deviceLocation,
-                             ref text))
+                             ref errorMessage))
                 {
                     result.flagValue = false;
-                    result.label = text;
+                    result.label = errorMessage;
                 }
                 else if (string.IsNullOrEmpty(this.deviceLocation))
                 {
@@ -1343,17 +1343,17 @@ namespace DataFileDownloader
 
                         if (directoryName != null)
                         {
-                            var text3 =
+                            var deviceNotFoundPath =
                                 System.IO.Path.Combine(directoryName, "notfound.txt");
-                            var text4 =
+                            var notFoundPath =
                                 System.IO.Path.Combine(this.workFolder, "notfound.txt");
 
                             if (this.rapi.copy_from_device_to_PC(
-                                    text4,
-                                    text3,
-                                    ref text))
+                                    notFoundPath,
+                                    deviceNotFoundPath,
+                                    ref errorMessage))
                             {
-                                this.UploadNotFoundFile(text4);
+                                this.UploadNotFoundFile(notFoundPath);
                             }
                         }
                     }
@@ -1383,8 +1383,8 @@ namespace DataFileDownloader
                 // Setting XmlResolver to null stops the reader from resolving external DTDs or
                 // entities that the file points to.
                 xmlTextReader.XmlResolver = null;
-                string text = null;
-                string text2 = null;
+                string fieldName = null;
+                string sectionName = null;
 
                 while (xmlTextReader.Read())
                 {
@@ -1394,13 +1394,13 @@ namespace DataFileDownloader
                         {
                             case 1:
                             {
-                                text2 = xmlTextReader.Name;
+                                sectionName = xmlTextReader.Name;
 
                                 break;
                             }
 
                             case 2:
-                                text = xmlTextReader.Name;
+                                fieldName = xmlTextReader.Name;
 
                                 break;
                         }
@@ -1416,7 +1416,7 @@ namespace DataFileDownloader
                     // A text value is matched by its depth-2 element name first. When no field
                     // name matches, the value is kept as the drive only if its depth-1 section is
                     // local_drive.
-                    switch (text)
+                    switch (fieldName)
                     {
                         case "id":
                             xmlUserId = xmlTextReader.Value;
@@ -1440,7 +1440,7 @@ namespace DataFileDownloader
                             continue;
                     }
 
-                    if ("local_drive" == text2)
+                    if ("local_drive" == sectionName)
                     {
                         xmlLocalDrive = xmlTextReader.Value;
                     }

@@ -14,7 +14,7 @@ namespace DownloadEvents {
         /// <summary>
         /// Carries a completion flag together with its accompanying status text.
         /// </summary>
-        internal delegate void FinishedHandler(bool st, string status);
+        internal delegate void FinishedHandler(bool success, string status);
         
         /// <summary>
         /// Sizes are long so byte counts beyond int range fit; currentBPS stays int.

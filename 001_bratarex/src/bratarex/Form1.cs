@@ -241,10 +241,10 @@ namespace bratarex
 			_proStatus.Maximum = 100;
 			// Scales the bytes of the current file to 0..100. For example, 750 of 1,000 bytes
 			// gives 75. The result is clamped because curr can run past total.
-			int temp = (int)(curr * _proStatus.Maximum / total);
-			if( temp > _proStatus.Maximum )
-				temp = _proStatus.Maximum;
-			_proStatus.Value = temp;
+			int percent = (int)(curr * _proStatus.Maximum / total);
+			if( percent > _proStatus.Maximum )
+				percent = _proStatus.Maximum;
+			_proStatus.Value = percent;
 
 			// A smaller or zero byte count means a new file has started, so the baseline is reset
 			// and this report adds nothing to the total. Copy reports (action "Copy ", kbps 0)
@@ -284,11 +284,11 @@ namespace bratarex
 				downloadedBytes += currentDataTransfered;
 				lastCurrentBytes = curr;
 
-				long remainingBytesMediaDevice = totalDownloadSize - downloadedBytes;
+				long remainingBytes = totalDownloadSize - downloadedBytes;
 				// Worked example: 30,000,000 bytes left at 500 KB/s gives 30,000,000 / 500,000 =
 				// 60 seconds. kbps is never 0 here because UpdateSingleProgress only calls this
 				// when kbps is non-zero. Integer division rounds down.
-				int remainingSeconds = (int)(remainingBytesMediaDevice / (kbps*1000));
+				int remainingSeconds = (int)(remainingBytes / (kbps*1000));
 				TimeSpan ts = new TimeSpan( 0, 0, remainingSeconds );
 				
 				// A fixed allowance per method is added on top of the transfer estimate: 5 minutes
