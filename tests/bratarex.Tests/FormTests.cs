@@ -132,6 +132,8 @@ public class FormTests
         Settings.Default.UserID = Settings.Default.Password = Settings.Default.License = "";
         Settings.Default.Save();
         string licTxt = Path.Combine(Temp.LicenseFolder(Temp.Folder(), "importuser", "ImportPass", "IMPORT-LIC"), "lic.txt");
+        // Mono's dialog opens in the folder it last showed; an earlier run's may be gone.
+        typeof(FileDialog).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetDirectoryName(licTxt) });
         using (var window = new Window())
         using (new System.Threading.Timer(_ => ChooseInOpenFileDialog(licTxt), null, 100, 100))
         {
